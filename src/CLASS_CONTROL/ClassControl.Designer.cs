@@ -1,0 +1,465 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CLASS_CONTROL
+{
+    partial class ClassControl
+    {
+        #region Field
+        private IContainer components;
+        private ListView splitList;
+        private ColumnHeader ColList;
+        private Label labelList;
+        private Label labelRemark;
+        private ToolTip toolTip;
+        private ColumnHeader ColPath;
+        private TreeView treeRule;
+        private Button buttonEditC;
+        private Button buttonEditS;
+        private ToolStripMenuItem menuAdd;
+        private ToolStripMenuItem menuDelete;
+        private SplitContainer splitVer;
+        private ContextMenuStrip menuList;
+        private ToolStripMenuItem menuSplit;
+        private Button buttonCut;
+        private TreeView splitTree;
+        public SplitContainer MainSplit;
+        private Button buttonSub;
+        private Button buttonPre;
+        private TextBox textSplit;
+        private ListView splitName;
+        private ColumnHeader nameList;
+        private SplitContainer splitCode;
+        private TreeView treeName;
+        private ContextMenuStrip menuName;
+        private ToolStripSeparator menuSpacer;
+        private ToolStripMenuItem menuCut;
+        private ToolStripMenuItem menuPaste;
+        private Label labelSplit;
+        private ContextMenuStrip menuRule;
+        private ToolStripMenuItem menuLink;
+        private ToolStripMenuItem menuClear;
+        public ToolStripMenuItem OpenMenuItem;
+        public CheckBox LinkCheckBox;
+        private ToolStripMenuItem menuEdit;
+        private ToolStripMenuItem menuRemove;
+        #endregion
+
+        #region Disposer
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.splitList = new System.Windows.Forms.ListView();
+            this.ColList = new System.Windows.Forms.ColumnHeader();
+            this.ColPath = new System.Windows.Forms.ColumnHeader();
+            this.menuName = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.OpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.labelList = new System.Windows.Forms.Label();
+            this.labelRemark = new System.Windows.Forms.Label();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.buttonEditC = new System.Windows.Forms.Button();
+            this.buttonEditS = new System.Windows.Forms.Button();
+            this.buttonCut = new System.Windows.Forms.Button();
+            this.splitName = new System.Windows.Forms.ListView();
+            this.nameList = new System.Windows.Forms.ColumnHeader();
+            this.LinkCheckBox = new System.Windows.Forms.CheckBox();
+            this.buttonSub = new System.Windows.Forms.Button();
+            this.buttonPre = new System.Windows.Forms.Button();
+            this.treeRule = new System.Windows.Forms.TreeView();
+            this.menuList = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCut = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPaste = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSpacer = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSplit = new System.Windows.Forms.ToolStripMenuItem();
+            this.splitVer = new System.Windows.Forms.SplitContainer();
+            this.textSplit = new System.Windows.Forms.TextBox();
+            this.labelSplit = new System.Windows.Forms.Label();
+            this.MainSplit = new System.Windows.Forms.SplitContainer();
+            this.splitCode = new System.Windows.Forms.SplitContainer();
+            this.splitTree = new System.Windows.Forms.TreeView();
+            this.treeName = new System.Windows.Forms.TreeView();
+            this.menuRule = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuLink = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRemove = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuName.SuspendLayout();
+            this.menuList.SuspendLayout();
+            this.splitVer.Panel1.SuspendLayout();
+            this.splitVer.Panel2.SuspendLayout();
+            this.splitVer.SuspendLayout();
+            this.MainSplit.Panel1.SuspendLayout();
+            this.MainSplit.Panel2.SuspendLayout();
+            this.MainSplit.SuspendLayout();
+            this.splitCode.Panel1.SuspendLayout();
+            this.splitCode.Panel2.SuspendLayout();
+            this.splitCode.SuspendLayout();
+            this.menuRule.SuspendLayout();
+            this.SuspendLayout();
+            this.splitList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.splitList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ColList,
+            this.ColPath});
+            this.splitList.ContextMenuStrip = this.menuName;
+            this.splitList.FullRowSelect = true;
+            this.splitList.HideSelection = false;
+            this.splitList.LabelWrap = false;
+            this.splitList.Location = new System.Drawing.Point(0, 3);
+            this.splitList.MultiSelect = false;
+            this.splitList.Name = "splitList";
+            this.splitList.Size = new System.Drawing.Size(512, 98);
+            this.splitList.TabIndex = 0;
+            this.toolTip.SetToolTip(this.splitList, "选中的内容 *仅选择时有效");
+            this.splitList.UseCompatibleStateImageBehavior = false;
+            this.splitList.View = System.Windows.Forms.View.Details;
+            this.splitList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onItemSelectionChanged);
+            this.splitList.DoubleClick += new System.EventHandler(this.onClickOpen);
+            this.splitList.Enter += new System.EventHandler(this.onEnter);
+            this.ColList.Text = "区分类型";
+            this.ColList.Width = 269;
+            this.ColPath.Text = "内容";
+            this.ColPath.Width = 236;
+            this.menuName.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+            this.menuName.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.OpenMenuItem,
+            this.menuRemove});
+            this.menuName.Name = "menuName";
+            this.menuName.Size = new System.Drawing.Size(221, 48);
+            this.menuName.Opening += new System.ComponentModel.CancelEventHandler(this.onOpening);
+            this.OpenMenuItem.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.OpenMenuItem.Name = "menuReflect";
+            this.OpenMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.OpenMenuItem.Text = "反映了该节点的属性的规则";
+            this.OpenMenuItem.Click += new System.EventHandler(this.onClickOpen);
+            this.labelList.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelList.Location = new System.Drawing.Point(382, 1);
+            this.labelList.Name = "labelList";
+            this.labelList.Size = new System.Drawing.Size(127, 22);
+            this.labelList.TabIndex = 4;
+            this.labelList.Text = "内容:";
+            this.labelList.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelRemark.AutoSize = true;
+            this.labelRemark.Location = new System.Drawing.Point(3, 6);
+            this.labelRemark.Name = "labelRemark";
+            this.labelRemark.Size = new System.Drawing.Size(54, 12);
+            this.labelRemark.TabIndex = 0;
+            this.labelRemark.Text = "备注:";
+            this.buttonEditC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonEditC.Location = new System.Drawing.Point(200, 0);
+            this.buttonEditC.Name = "buttonEditC";
+            this.buttonEditC.Size = new System.Drawing.Size(90, 23);
+            this.buttonEditC.TabIndex = 2;
+            this.buttonEditC.Text = "添加文件夹";
+            this.toolTip.SetToolTip(this.buttonEditC, "条件列表|添加一个文件夹到一个组类 *对仅单组");
+            this.buttonEditC.UseVisualStyleBackColor = true;
+            this.buttonEditC.Click += new System.EventHandler(this.onClickAdd);
+            this.buttonEditS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonEditS.Enabled = false;
+            this.buttonEditS.Location = new System.Drawing.Point(289, 0);
+            this.buttonEditS.Name = "buttonEditS";
+            this.buttonEditS.Size = new System.Drawing.Size(90, 23);
+            this.buttonEditS.TabIndex = 3;
+            this.buttonEditS.Text = "添加文件名：";
+            this.toolTip.SetToolTip(this.buttonEditS, "条件列表|添加一个文件名到一个组类");
+            this.buttonEditS.UseVisualStyleBackColor = true;
+            this.buttonEditS.Click += new System.EventHandler(this.onClickDelete);
+            this.buttonCut.Location = new System.Drawing.Point(0, 0);
+            this.buttonCut.Name = "buttonCut";
+            this.buttonCut.Size = new System.Drawing.Size(106, 23);
+            this.buttonCut.TabIndex = 1;
+            this.buttonCut.Text = "剪贴的数据";
+            this.toolTip.SetToolTip(this.buttonCut, "在当前节点中列表|未选择 *请选择彼哋点击节点中间");
+            this.buttonCut.UseVisualStyleBackColor = true;
+            this.buttonCut.Click += new System.EventHandler(this.onClickPreview);
+            this.splitName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.splitName.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.nameList});
+            this.splitName.FullRowSelect = true;
+            this.splitName.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
+            this.splitName.HideSelection = false;
+            this.splitName.LabelWrap = false;
+            this.splitName.Location = new System.Drawing.Point(384, 68);
+            this.splitName.MultiSelect = false;
+            this.splitName.Name = "splitName";
+            this.splitName.Size = new System.Drawing.Size(128, 230);
+            this.splitName.Sorting = System.Windows.Forms.SortOrder.Ascending;
+            this.splitName.TabIndex = 9;
+            this.toolTip.SetToolTip(this.splitName, "输入固定内容|在后面要旁边的功能编辑区输入字符串");
+            this.splitName.UseCompatibleStateImageBehavior = false;
+            this.splitName.View = System.Windows.Forms.View.Details;
+            this.splitName.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onNameSelectionChanged);
+            this.splitName.SelectedIndexChanged += new System.EventHandler(this.onSelectedIndexChanged);
+            this.nameList.Text = "内容:";
+            this.nameList.Width = 124;
+            this.LinkCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.LinkCheckBox.AutoSize = true;
+            this.LinkCheckBox.Location = new System.Drawing.Point(395, 389);
+            this.LinkCheckBox.Name = "checkLink";
+            this.LinkCheckBox.Size = new System.Drawing.Size(108, 16);
+            this.LinkCheckBox.TabIndex = 8;
+            this.LinkCheckBox.Text = "标记扩张速度";
+            this.toolTip.SetToolTip(this.LinkCheckBox, "线索|目录的标记的东西 *仅多个园没有彼啊");
+            this.LinkCheckBox.UseVisualStyleBackColor = true;
+            this.LinkCheckBox.Click += new System.EventHandler(this.onClickSub);
+            this.buttonSub.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSub.Enabled = false;
+            this.buttonSub.Location = new System.Drawing.Point(447, 43);
+            this.buttonSub.Name = "buttonSub";
+            this.buttonSub.Size = new System.Drawing.Size(66, 25);
+            this.buttonSub.TabIndex = 7;
+            this.buttonSub.Text = "删除";
+            this.toolTip.SetToolTip(this.buttonSub, "删除列表|选择一个 *选择要移除,然后删除不启动路径节点业务");
+            this.buttonSub.UseVisualStyleBackColor = true;
+            this.buttonSub.Click += new System.EventHandler(this.onClickListDelete);
+            this.buttonPre.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonPre.AutoSize = true;
+            this.buttonPre.Location = new System.Drawing.Point(383, 43);
+            this.buttonPre.Name = "buttonFind";
+            this.buttonPre.Size = new System.Drawing.Size(65, 25);
+            this.buttonPre.TabIndex = 6;
+            this.buttonPre.Text = "查找";
+            this.toolTip.SetToolTip(this.buttonPre, "文件名的列表|区分类型 *区分列表单击");
+            this.buttonPre.UseVisualStyleBackColor = true;
+            this.buttonPre.Click += new System.EventHandler(this.onClickListAdd);
+            this.treeRule.AllowDrop = true;
+            this.treeRule.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.treeRule.ContextMenuStrip = this.menuList;
+            this.treeRule.FullRowSelect = true;
+            this.treeRule.ItemHeight = 16;
+            this.treeRule.Location = new System.Drawing.Point(0, 3);
+            this.treeRule.Name = "treeRule";
+            this.treeRule.ShowLines = false;
+            this.treeRule.Size = new System.Drawing.Size(379, 274);
+            this.treeRule.TabIndex = 0;
+            this.treeRule.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onBeforeLabelEdit);
+            this.treeRule.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onAfterLabelEdit);
+            this.treeRule.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.onAfterCheck);
+            this.treeRule.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.onItemDrag);
+            this.treeRule.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.onAfterSelect);
+            this.treeRule.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.onNodeMouseClick);
+            this.treeRule.DragDrop += new System.Windows.Forms.DragEventHandler(this.onDragDrop);
+            this.treeRule.DragEnter += new System.Windows.Forms.DragEventHandler(this.onDragEnter);
+            this.treeRule.DragOver += new System.Windows.Forms.DragEventHandler(this.onDragOver);
+            this.treeRule.DragLeave += new System.EventHandler(this.onDragLeave);
+            this.treeRule.Enter += new System.EventHandler(this.onTreeEnter);
+            this.treeRule.Leave += new System.EventHandler(this.onLeave);
+            this.treeRule.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            this.treeRule.MouseMove += new System.Windows.Forms.MouseEventHandler(this.onMouseMove);
+            this.menuList.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+            this.menuList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuAdd,
+            this.menuDelete,
+            this.menuCut,
+            this.menuPaste,
+            this.menuEdit,
+            this.menuSpacer,
+            this.menuSplit});
+            this.menuList.Name = "menuCut";
+            this.menuList.Size = new System.Drawing.Size(187, 164);
+            this.menuAdd.Name = "menuAdd";
+            this.menuAdd.Size = new System.Drawing.Size(186, 22);
+            this.menuAdd.Text = "添加文件夹";
+            this.menuAdd.Click += new System.EventHandler(this.onClickAdd);
+            this.menuDelete.Image = (System.Drawing.Image)(Resources2.le());
+            this.menuDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.menuDelete.Name = StringTable.ana(1299141534);
+            this.menuDelete.Size = new System.Drawing.Size(186, 22);
+            this.menuDelete.Text = StringTable.ana(1299141246);
+            this.menuDelete.Click += new System.EventHandler(this.onClickDelete);
+            this.menuCut.Image = (System.Drawing.Image)(Resources2.ld());
+            this.menuCut.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.menuCut.Name = "menuCut";
+            this.menuCut.Size = new System.Drawing.Size(186, 22);
+            this.menuCut.Text = "剪切节点";
+            this.menuCut.Click += new System.EventHandler(this.onClickCut);
+            this.menuPaste.Image = (System.Drawing.Image)(Resources2.li());
+            this.menuPaste.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.menuPaste.Name = "menuPaste";
+            this.menuPaste.Size = new System.Drawing.Size(186, 22);
+            this.menuPaste.Text = "粘贴节点";
+            this.menuPaste.Click += new System.EventHandler(this.onClickPaste);
+            this.menuEdit.Name = StringTable.ana(1299141335);
+            this.menuEdit.Size = new System.Drawing.Size(186, 22);
+            this.menuEdit.Text = StringTable.ana(1299141261);
+            this.menuEdit.Click += new System.EventHandler(this.onClickEdit);
+            this.menuSpacer.Name = "menuSpacer";
+            this.menuSpacer.Size = new System.Drawing.Size(183, 6);
+            this.menuSplit.Image = (System.Drawing.Image)(Resources2.lc());
+            this.menuSplit.ImageTransparentColor = System.Drawing.Color.Silver;
+            this.menuSplit.Name = "menuSplit";
+            this.menuSplit.Size = new System.Drawing.Size(186, 22);
+            this.menuSplit.Text = "添加到上面的列表";
+            this.menuSplit.Click += new System.EventHandler(this.onClickToggle);
+            this.splitVer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.splitVer.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.splitVer.Location = new System.Drawing.Point(0, 0);
+            this.splitVer.Name = "splitVer";
+            this.splitVer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitVer.Panel1.Controls.Add(this.buttonSub);
+            this.splitVer.Panel1.Controls.Add(this.buttonPre);
+            this.splitVer.Panel1.Controls.Add(this.textSplit);
+            this.splitVer.Panel1.Controls.Add(this.splitName);
+            this.splitVer.Panel1.Controls.Add(this.labelSplit);
+            this.splitVer.Panel1.Controls.Add(this.buttonEditS);
+            this.splitVer.Panel1.Controls.Add(this.buttonEditC);
+            this.splitVer.Panel1.Controls.Add(this.buttonCut);
+            this.splitVer.Panel1.Controls.Add(this.MainSplit);
+            this.splitVer.Panel1.Controls.Add(this.labelRemark);
+            this.splitVer.Panel1.Controls.Add(this.LinkCheckBox);
+            this.splitVer.Panel1.Controls.Add(this.labelList);
+            this.splitVer.Panel2.Controls.Add(this.splitList);
+            this.splitVer.Size = new System.Drawing.Size(512, 522);
+            this.splitVer.SplitterDistance = 417;
+            this.splitVer.TabIndex = 0;
+            this.textSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textSplit.Location = new System.Drawing.Point(384, 24);
+            this.textSplit.Name = "textSplit";
+            this.textSplit.Size = new System.Drawing.Size(128, 19);
+            this.textSplit.TabIndex = 5;
+            this.labelSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelSplit.Location = new System.Drawing.Point(385, 43);
+            this.labelSplit.Name = "labelSplit";
+            this.labelSplit.Size = new System.Drawing.Size(127, 24);
+            this.labelSplit.TabIndex = 13;
+            this.labelSplit.Text = "内容:";
+            this.labelSplit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.MainSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.MainSplit.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.MainSplit.Location = new System.Drawing.Point(0, 21);
+            this.MainSplit.Name = "splitSplit";
+            this.MainSplit.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.MainSplit.Panel1.Controls.Add(this.treeRule);
+            this.MainSplit.Panel2.Controls.Add(this.splitCode);
+            this.MainSplit.Panel2MinSize = 1;
+            this.MainSplit.Size = new System.Drawing.Size(379, 393);
+            this.MainSplit.SplitterDistance = 280;
+            this.MainSplit.TabIndex = 12;
+            this.splitCode.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.splitCode.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.splitCode.Location = new System.Drawing.Point(0, 0);
+            this.splitCode.Name = "splitCode";
+            this.splitCode.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitCode.Panel1.Controls.Add(this.splitTree);
+            this.splitCode.Panel2.Controls.Add(this.treeName);
+            this.splitCode.Size = new System.Drawing.Size(379, 109);
+            this.splitCode.SplitterDistance = 55;
+            this.splitCode.TabIndex = 0;
+            this.splitTree.AllowDrop = true;
+            this.splitTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.splitTree.ContextMenuStrip = this.menuList;
+            this.splitTree.FullRowSelect = true;
+            this.splitTree.ItemHeight = 16;
+            this.splitTree.Location = new System.Drawing.Point(0, 0);
+            this.splitTree.Name = "splitTree";
+            this.splitTree.ShowLines = false;
+            this.splitTree.Size = new System.Drawing.Size(379, 54);
+            this.splitTree.TabIndex = 0;
+            this.splitTree.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onBeforeLabelEdit);
+            this.splitTree.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onAfterLabelEdit);
+            this.splitTree.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.onAfterCheck);
+            this.splitTree.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.onItemDrag);
+            this.splitTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.onAfterSelect);
+            this.splitTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.onNodeMouseClick);
+            this.splitTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.onDragDrop);
+            this.splitTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.onDragEnter);
+            this.splitTree.DragOver += new System.Windows.Forms.DragEventHandler(this.onDragOver);
+            this.splitTree.DragLeave += new System.EventHandler(this.onDragLeave);
+            this.splitTree.Enter += new System.EventHandler(this.onTreeEnter);
+            this.splitTree.Leave += new System.EventHandler(this.onLeave);
+            this.splitTree.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            this.splitTree.MouseMove += new System.Windows.Forms.MouseEventHandler(this.onMouseMove);
+            this.treeName.AllowDrop = true;
+            this.treeName.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.treeName.ContextMenuStrip = this.menuList;
+            this.treeName.FullRowSelect = true;
+            this.treeName.ItemHeight = 16;
+            this.treeName.Location = new System.Drawing.Point(0, 1);
+            this.treeName.Name = "treeName";
+            this.treeName.ShowLines = false;
+            this.treeName.Size = new System.Drawing.Size(379, 49);
+            this.treeName.TabIndex = 0;
+            this.treeName.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onBeforeLabelEdit);
+            this.treeName.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.onAfterLabelEdit);
+            this.treeName.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.onAfterCheck);
+            this.treeName.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.onItemDrag);
+            this.treeName.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.onAfterSelect);
+            this.treeName.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.onNodeMouseClick);
+            this.treeName.DragDrop += new System.Windows.Forms.DragEventHandler(this.onDragDrop);
+            this.treeName.DragEnter += new System.Windows.Forms.DragEventHandler(this.onDragEnter);
+            this.treeName.DragOver += new System.Windows.Forms.DragEventHandler(this.onDragOver);
+            this.treeName.DragLeave += new System.EventHandler(this.onDragLeave);
+            this.treeName.Enter += new System.EventHandler(this.onTreeEnter);
+            this.treeName.Leave += new System.EventHandler(this.onLeave);
+            this.treeName.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            this.treeName.MouseMove += new System.Windows.Forms.MouseEventHandler(this.onMouseMove);
+            this.menuRule.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+            this.menuRule.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuLink,
+            this.menuClear});
+            this.menuRule.Name = "menuRule";
+            this.menuRule.Size = new System.Drawing.Size(208, 48);
+            this.menuLink.Name = StringTable.ana(1299147875);
+            this.menuLink.Size = new System.Drawing.Size(207, 22);
+            this.menuLink.Text = StringTable.ana(1299147845);
+            this.menuLink.Click += new System.EventHandler(this.onClickLink);
+            this.menuClear.Name = StringTable.ana(1299147836);
+            this.menuClear.Size = new System.Drawing.Size(207, 22);
+            this.menuClear.Text = StringTable.ana(1299147804);
+            this.menuClear.Click += new System.EventHandler(this.onClickRule);
+            this.menuRemove.Name = "menuRemove";
+            this.menuRemove.Size = new System.Drawing.Size(220, 22);
+            this.menuRemove.Text = "全部移除";
+            this.menuRemove.Click += new System.EventHandler(this.onClickRemove);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.Controls.Add(this.splitVer);
+            this.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+            this.Name = "ClassControl";
+            this.Size = new System.Drawing.Size(512, 525);
+            this.Load += new System.EventHandler(this.OnLoaded);
+            this.menuName.ResumeLayout(false);
+            this.menuList.ResumeLayout(false);
+            this.splitVer.Panel1.ResumeLayout(false);
+            this.splitVer.Panel1.PerformLayout();
+            this.splitVer.Panel2.ResumeLayout(false);
+            this.splitVer.ResumeLayout(false);
+            this.MainSplit.Panel1.ResumeLayout(false);
+            this.MainSplit.Panel2.ResumeLayout(false);
+            this.MainSplit.ResumeLayout(false);
+            this.splitCode.Panel1.ResumeLayout(false);
+            this.splitCode.Panel2.ResumeLayout(false);
+            this.splitCode.ResumeLayout(false);
+            this.menuRule.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}
