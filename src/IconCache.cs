@@ -1,4 +1,4 @@
-using COMMON_LIB.Win32;
+using COMMON_LIB;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

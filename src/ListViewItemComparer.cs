@@ -79,4 +79,43 @@ internal sealed partial class ListViewItemComparer : IComparer
 	public ListViewItemComparer.SortType sortType;
 
 	public ListViewItemComparer.SortType[] sortTypes;
+
+	public void SetSortTypes(ListViewItemComparer.SortType[] types)
+	{
+		this.sortTypes = types;
+	}
+
+	public void SetSortColumn(int column)
+	{
+		this.columnIndex = column;
+	}
+
+	public void SetSortOrder(SortOrder order)
+	{
+		this.sortOrder = order;
+	}
+
+	/// <summary>
+	/// A column header click: the sorted column flips its order, another column is sorted ascending.
+	/// </summary>
+	public void kw(int column)
+	{
+		if (column == this.columnIndex)
+		{
+			this.sortOrder = this.sortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+		}
+		else
+		{
+			this.columnIndex = column;
+			this.sortOrder = SortOrder.Ascending;
+		}
+	}
+
+	public enum SortType
+	{
+		Alphabetic,
+		Numeric,
+		Date,
+		Padded
+	}
 }

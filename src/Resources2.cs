@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.Resources;
 
@@ -14,4 +15,25 @@ internal sealed class Resources2
 	private static ResourceManager resourceMan_;
 
 	private static CultureInfo cultureInfo_;
+
+	// The menu images are hidden resources: each is a blank 16x16 placeholder, nothing is decoded.
+	internal static Bitmap lc()
+	{
+		return new Bitmap(16, 16);
+	}
+
+	internal static Bitmap ld()
+	{
+		return new Bitmap(16, 16);
+	}
+
+	internal static Bitmap le()
+	{
+		return new Bitmap(16, 16);
+	}
+
+	internal static Bitmap li()
+	{
+		return new Bitmap(16, 16);
+	}
 }

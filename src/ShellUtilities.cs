@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
+using Ionic.Zip;
 using Microsoft.VisualBasic.Devices;
 using Microsoft.VisualBasic.FileIO;
 using Microsoft.Win32;
@@ -495,7 +496,7 @@ public sealed partial class ShellUtilities
 		int index;
 		if ((index = text.LastIndexOf(separator)) != -1)
 		{
-			text = text.Substring(index + 1);
+			text = text.Substring(index + separator.Length);
 		}
 		return text;
 	}
@@ -659,7 +660,7 @@ public sealed partial class ShellUtilities
 	/// Walks each archive marker in the path from the outside in, opening every nested archive from
 	/// the stream of its parent entry and caching each level under its lower-cased path prefix.
 	/// </summary>
-	public static CacheNode OpenArchiveNode(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ArchiveEventArgs> handler)
+	public static CacheNode OpenArchiveNode(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ExtractProgressEventArgs> handler)
 	{
 		int start = 0;
 		int markerIndex = 0;
@@ -669,7 +670,7 @@ public sealed partial class ShellUtilities
 		string displayPath = string.Empty;
 		string lowerPath = path;
 		CacheNode node = null;
-		ArchiveNode archive = null;
+		ZipFile archive = null;
 		try
 		{
 			lowerPath = lowerPath.ToLower();
@@ -677,9 +678,9 @@ public sealed partial class ShellUtilities
 			// at the very end of the path is still found; substrings are then cut from lowerPath
 			// or path using the same indices.
 			string normalized = (lowerPath + StringTable.ana(1299171602)).Replace(StringTable.ana(1299148763), StringTable.ana(1299148759));
-			EncodingOptions options = new EncodingOptions();
-			options.aqy((TextWriter)null);
-			options.aqy(Encoding.GetEncoding(932));
+			ReadOptions options = new ReadOptions();
+			options.StatusMessageWriter = (TextWriter)null;
+			options.Encoding = Encoding.GetEncoding(932);
 			while ((markerIndex = normalized.IndexOf(StringTable.ana(1299177285), start)) != -1)
 			{
 				// The + 4 keeps the marker's first four characters in the key; start moves past
@@ -701,10 +702,10 @@ public sealed partial class ShellUtilities
 					// an entry of the archive opened on the previous pass.
 					if (first)
 					{
-						if (ArchiveNode.cwf(archiveKey, false) && (archive = ArchiveNode.azg(archiveKey, options)) != null)
+						if (ZipFile.IsZipFile(archiveKey, false) && (archive = ZipFile.Read(archiveKey, options)) != null)
 						{
 							node.Archive = archive;
-							archive.azg(new EventHandler<ArchiveEventArgs>(handler.Invoke));
+							archive.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(handler.Invoke);
 						}
 						else
 						{
@@ -713,11 +714,11 @@ public sealed partial class ShellUtilities
 					}
 					else
 					{
-						ArchiveEntry entry;
-						if ((entry = archive.cwc(innerName)) != null)
+						ZipEntry entry;
+						if ((entry = archive[innerName]) != null)
 						{
 							MemoryStream stream = new MemoryStream();
-							if (entry.avx())
+							if (entry.UsesEncryption)
 							{
 								// A password is asked for only while this node has no label; if
 								// prompting is off, an encrypted inner archive makes the whole
@@ -734,14 +735,14 @@ public sealed partial class ShellUtilities
 												password = dialog.yk;
 											}
 										}
-										entry.avs(stream, password);
+										entry.ExtractWithPassword(stream, password);
 										// The stream is rewound after extraction so that the
 										// archive reader starts at byte 0.
 										stream.Position = 0L;
-										if ((archive = ArchiveNode.azg(stream, options)) != null)
+										if ((archive = ZipFile.Read(stream, options)) != null)
 										{
 											node.Archive = archive;
-											archive.azg(new EventHandler<ArchiveEventArgs>(handler.Invoke));
+											archive.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(handler.Invoke);
 										}
 										else
 										{
@@ -758,12 +759,12 @@ public sealed partial class ShellUtilities
 							{
 								try
 								{
-									entry.avt(stream);
+									entry.Extract(stream);
 									stream.Position = 0L;
-									if ((archive = ArchiveNode.azg(stream, options)) != null)
+									if ((archive = ZipFile.Read(stream, options)) != null)
 									{
 										node.Archive = archive;
-										archive.azg(new EventHandler<ArchiveEventArgs>(handler.Invoke));
+										archive.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(handler.Invoke);
 									}
 									else
 									{
@@ -787,7 +788,7 @@ public sealed partial class ShellUtilities
 					// A cached archive is reused, so each level is opened at most once per cache.
 					archive = cache[archiveKey].Archive;
 				}
-				archive.azp(false);
+				archive.CaseSensitiveRetrieval = false;
 				// Leaves the loop once the next start would run past the end of the path.
 				if ((start = markerIndex + 5) > lowerPath.Length)
 				{
@@ -859,7 +860,7 @@ public sealed partial class ShellUtilities
 		return string.Empty;
 	}
 
-	public static ArchiveNode GetArchiveFolder(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ArchiveEventArgs> handler)
+	public static ZipFile GetArchiveFolder(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ExtractProgressEventArgs> handler)
 	{
 		CacheNode node;
 		if ((node = OpenArchiveNode(path, askPassword, cache, handler)) != null)
@@ -869,47 +870,47 @@ public sealed partial class ShellUtilities
 		return null;
 	}
 
-	public ArchiveEntry GetArchiveEntry(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ArchiveEventArgs> handler)
+	public ZipEntry GetArchiveEntry(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ExtractProgressEventArgs> handler)
 	{
 		path = path.ToLower();
-		ArchiveNode archive;
+		ZipFile archive;
 		if ((archive = GetArchiveFolder(path, askPassword, cache, handler)) != null)
 		{
 			if (handler != null)
 			{
-				archive.azg(new EventHandler<ArchiveEventArgs>(handler.Invoke));
+				archive.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(handler.Invoke);
 			}
-			return archive.cwc(GetLastArchiveBasePath(path));
+			return archive[GetLastArchiveBasePath(path)];
 		}
 		return null;
 	}
 
-	public static ArchiveEntry FindArchiveEntry(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ArchiveEventArgs> handler)
+	public static ZipEntry FindArchiveEntry(string path, bool askPassword, Dictionary<string, CacheNode> cache, EventHandler<ExtractProgressEventArgs> handler)
 	{
 		path = path.ToLower();
-		ArchiveNode archive;
+		ZipFile archive;
 		if ((archive = GetArchiveFolder(Path.GetDirectoryName(path), askPassword, cache, handler)) != null)
 		{
 			if (handler != null)
 			{
-				archive.azg(new EventHandler<ArchiveEventArgs>(handler.Invoke));
+				archive.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(handler.Invoke);
 			}
 			string innerPath = GetInnerArchivePath(path);
 			if (innerPath == string.Empty)
 			{
 				// An empty inner path means the archive itself, so its first entry is returned.
-				return archive.cvp(0);
+				return archive[0];
 			}
-			return archive.cwc(innerPath);
+			return archive[innerPath];
 		}
 		return null;
 	}
 
-	public bool HasAnyFile(ArchiveNode archive)
+	public bool HasAnyFile(ZipFile archive)
 	{
-		foreach (ArchiveEntry entry in archive)
+		foreach (ZipEntry entry in archive)
 		{
-			if (entry.avx())
+			if (entry.UsesEncryption)
 			{
 				return true;
 			}
@@ -917,15 +918,21 @@ public sealed partial class ShellUtilities
 		return false;
 	}
 
-	public bool ExtractEntry(ArchiveEntry entry, string destination, string password)
+	public bool ExtractEntry(ZipEntry entry, string destination, string password)
 	{
-		if (entry.avx())
+		if (entry.UsesEncryption)
 		{
-			entry.avs(Path.GetDirectoryName(destination), destination, password);
+			using (FileStream stream = File.Create(destination))
+			{
+				entry.ExtractWithPassword(stream, password);
+			}
 		}
 		else
 		{
-			entry.csy(Path.GetDirectoryName(destination), destination);
+			using (FileStream stream = File.Create(destination))
+			{
+				entry.Extract(stream);
+			}
 		}
 		return true;
 	}
@@ -949,7 +956,7 @@ public sealed partial class ShellUtilities
 		return bitmap;
 	}
 
-	public static Image LoadPreviewImage(SUSIE_CONTOL.SusieMain susie, PluginEntry plugin, string path, ArchiveEntry entry, ref string message)
+	public static Image LoadPreviewImage(SUSIE_CONTOL.SusieMain susie, PluginEntry plugin, string path, ZipEntry entry, ref string message)
 	{
 		Image image = null;
 		try
@@ -997,14 +1004,14 @@ public sealed partial class ShellUtilities
 					using (MemoryStream stream = new MemoryStream())
 					{
 						// An encrypted entry is not previewed; no password is asked for here.
-						if (entry.avx())
+						if (entry.UsesEncryption)
 						{
 							message = StringTable.ana(1299148346) + path + StringTable.ana(1299181229);
 							return null;
 						}
 						try
 						{
-							entry.avt(stream);
+							entry.Extract(stream);
 							stream.Position = 0L;
 							if (mayAnimate)
 							{
@@ -1694,6 +1701,143 @@ public sealed partial class ShellUtilities
 		public NamedItemBag()
 		{
 		}
+
+		// File format: UTF-8 text, one "key=value" line per entry, keys sorted. In keys and
+		// values a backslash, '=', CR and LF are written as \\, \e, \r and \n.
+		public bool Load(string path)
+		{
+			if (!File.Exists(path))
+				return false;
+			string[] lines;
+			try
+			{
+				lines = File.ReadAllLines(path, Encoding.UTF8);
+			}
+			catch
+			{
+				return false;
+			}
+			Items.Clear();
+			foreach (string line in lines)
+			{
+				int split = line.IndexOf('=');
+				if (split >= 0)
+					Items[Unescape(line.Substring(0, split))] = Unescape(line.Substring(split + 1));
+			}
+			return true;
+		}
+
+		public void Save(string path)
+		{
+			List<string> keys = new List<string>();
+			foreach (object key in Items.Keys)
+				keys.Add((string)key);
+			keys.Sort(StringComparer.Ordinal);
+			StringBuilder text = new StringBuilder();
+			foreach (string key in keys)
+				text.Append(Escape(key)).Append('=').Append(Escape((string)Items[key] ?? string.Empty)).Append('\n');
+			File.WriteAllText(path, text.ToString(), new UTF8Encoding(false));
+		}
+
+		public void ut(string path)
+		{
+			Save(path);
+		}
+
+		public void Clear()
+		{
+			Items.Clear();
+		}
+
+		public void ur()
+		{
+			Items.Clear();
+		}
+
+		public void setParameter()
+		{
+			Items.Clear();
+		}
+
+		public void setParameter(string key, string value)
+		{
+			Items[key] = value;
+		}
+
+		public void SetValue(string key, string value)
+		{
+			Items[key] = value;
+		}
+
+		public bool search(string key)
+		{
+			return Items.ContainsKey(key);
+		}
+
+		public string getParameter(string key)
+		{
+			return getParameter(key, string.Empty);
+		}
+
+		public string getParameter(string key, string value)
+		{
+			return Items.ContainsKey(key) ? (string)Items[key] : value;
+		}
+
+		public int getParameter(string key, int value)
+		{
+			int result;
+			return int.TryParse(getParameter(key, string.Empty), NumberStyles.Integer, CultureInfo.CurrentCulture, out result) ? result : value;
+		}
+
+		public bool getParameter(string key, bool value)
+		{
+			string text = getParameter(key, string.Empty);
+			if (text == StringTable.Get(1299175567))
+				return true;
+			if (text == StringTable.Get(1299175607))
+				return false;
+			return value;
+		}
+
+		public ulong getParameter(string key, ulong value)
+		{
+			ulong result;
+			return ulong.TryParse(getParameter(key, string.Empty), NumberStyles.Integer, CultureInfo.CurrentCulture, out result) ? result : value;
+		}
+
+		public decimal getParameter(string key, decimal value)
+		{
+			decimal result;
+			return decimal.TryParse(getParameter(key, string.Empty), NumberStyles.Number, CultureInfo.CurrentCulture, out result) ? result : value;
+		}
+
+		public DateTime getParameter(string key, DateTime value)
+		{
+			DateTime result;
+			return DateTime.TryParse(getParameter(key, string.Empty), CultureInfo.CurrentCulture, DateTimeStyles.None, out result) ? result : value;
+		}
+
+		private static string Escape(string text)
+		{
+			return text.Replace("\\", "\\\\").Replace("=", "\\e").Replace("\r", "\\r").Replace("\n", "\\n");
+		}
+
+		private static string Unescape(string text)
+		{
+			StringBuilder result = new StringBuilder();
+			for (int i = 0; i < text.Length; i++)
+			{
+				char c = text[i];
+				if (c == '\\' && i + 1 < text.Length)
+				{
+					c = text[++i];
+					c = c == 'e' ? '=' : c == 'r' ? '\r' : c == 'n' ? '\n' : c;
+				}
+				result.Append(c);
+			}
+			return result.ToString();
+		}
 	}
 
 	public sealed partial class InlineEditBox : TextBox
@@ -1741,6 +1885,11 @@ public sealed partial class ShellUtilities
 		private WindowOwner(IWin32Window owner)
 		{
 			this.owner = owner;
+		}
+
+		public static DialogResult vb(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return MessageBox.Show(owner, text, caption, buttons, icon);
 		}
 	}
 
@@ -1917,7 +2066,7 @@ public sealed partial class ShellUtilities
 
 	public sealed class CacheNode
 	{
-		public ArchiveNode Archive;
+		public ZipFile Archive;
 		public int Level;
 		public string Location = string.Empty;
 		public string Label = string.Empty;
@@ -1926,25 +2075,25 @@ public sealed partial class ShellUtilities
 		{
 		}
 
-		public CacheNode(ArchiveNode archive)
+		public CacheNode(ZipFile archive)
 		{
 			this.Archive = archive;
 		}
 
-		public CacheNode(ArchiveNode archive, string location)
+		public CacheNode(ZipFile archive, string location)
 		{
 			this.Archive = archive;
 			this.Location = location;
 		}
 
-		public CacheNode(ArchiveNode archive, string location, string label)
+		public CacheNode(ZipFile archive, string location, string label)
 		{
 			this.Archive = archive;
 			this.Location = location;
 			this.Label = label;
 		}
 
-		public CacheNode(ArchiveNode archive, string location, string label, int level)
+		public CacheNode(ZipFile archive, string location, string label, int level)
 		{
 			this.Archive = archive;
 			this.Location = location;

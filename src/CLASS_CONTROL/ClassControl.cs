@@ -92,6 +92,8 @@ namespace CLASS_CONTROL
         public ClassControl()
         {
             InitializeComponent();
+            // FullPath joins with the same separator the path readers split on.
+            treeRule.PathSeparator = splitTree.PathSeparator = treeName.PathSeparator = StringTable.ana(1299171602);
         }
         #endregion
 
@@ -213,7 +215,7 @@ namespace CLASS_CONTROL
             string name = value;
             if ((length = value.LastIndexOf(StringTable.ana(1299171602))) != -1)
             {
-                name = value.Substring(length + 1);
+                name = value.Substring(length + StringTable.ana(1299171602).Length);
             }
             return name;
         }
@@ -450,8 +452,8 @@ namespace CLASS_CONTROL
 
             if (((ClassData)tn.Tag).exts != string.Empty)
             {
-                // Example: ".txt.log" becomes "txt" and "log".
-                string[] exts = ((ClassData)tn.Tag).exts.Substring(1).Split(new char[] { '.' });
+                // Split on the separator SaveItemDetails puts before each extension.
+                string[] exts = ((ClassData)tn.Tag).exts.Split(new string[] { StringTable.ana(1299172720) }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string ext in exts)
                 {
                     ListViewItem item = new ListViewItem(ext);
@@ -638,7 +640,7 @@ namespace CLASS_CONTROL
                     {
                         if (node.classData.exts != string.Empty)
                         {
-                            string[] exts = node.classData.exts.Substring(1).Split(new char[] { '.' });
+                            string[] exts = node.classData.exts.Split(new string[] { StringTable.ana(1299172720) }, StringSplitOptions.RemoveEmptyEntries);
                             foreach (string ext in exts)
                             {
                                 string name = StringTable.ana(1299172720) + ext;

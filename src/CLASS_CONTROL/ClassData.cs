@@ -28,8 +28,8 @@ namespace CLASS_CONTROL
             public string name;
             /// <summary>
             /// Extensions are joined with a leading separator before each one. ShowItemDetails and
-            /// BuildExtensionIndex drop the first character before splitting on '.'. An empty
-            /// string means no extensions.
+            /// BuildExtensionIndex split on that same separator. An empty string means no
+            /// extensions.
             /// </summary>
             public string exts;
 

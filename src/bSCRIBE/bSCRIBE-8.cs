@@ -39,9 +39,9 @@ namespace bSCRIBE
 			GridRows = cmFile.getParameter(StringTable.Get(1299174744), GridRows);
 
 			DateColumn.Width = cmFile.getParameter(StringTable.Get(1299174697), DateColumn.Width);
-			NameColumn.Width = cmFile.getParameter(StringTable.Get(1299174590), NameColumn.Width);
+			NameColumn.Width = cmFile.getParameter(StringTable.Get(1299174709), NameColumn.Width);
 			PathColumn.Width = cmFile.getParameter(StringTable.Get(1299174673), PathColumn.Width);
-			SizeColumn.Width = cmFile.getParameter(StringTable.Get(1299174673), SizeColumn.Width);
+			SizeColumn.Width = cmFile.getParameter(StringTable.Get(1299174909), SizeColumn.Width);
 			TypeColumn.Width = cmFile.getParameter(StringTable.Get(1299174873), TypeColumn.Width);
 
 			ScheduleCombo.Items.Clear();
@@ -410,7 +410,7 @@ namespace bSCRIBE
 			SelectAllCheck.Checked = cmFile.getParameter(StringTable.Get(1299173687), SelectAllCheck.Checked);
 			ExcludeEnabledCheck.Checked = cmFile.getParameter(StringTable.Get(1299173649), ExcludeEnabledCheck.Checked);
 
-			FirstNodeList.Clear();
+			PendingNodes.Clear();
 
 			i = 0;
 
@@ -420,7 +420,7 @@ namespace bSCRIBE
 				// blank node is added too, so this list is never empty after loading. The first
 				// argument, 1, tags these nodes apart from the 3 and 4 used for the next two
 				// lists.
-				FirstNodeList.Add(new CLASS_CONTROL.ClassControl.ClassNode(1, sPath = cmFile.getParameter(StringTable.Get(1299173885) + i.ToString().PadLeft(6, '0'), string.Empty), cmFile.getParameter(StringTable.Get(1299173829) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173805) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173813) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173789) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173477) + i.ToString().PadLeft(6, '0'), string.Empty)));
+				PendingNodes.Add(new CLASS_CONTROL.ClassControl.ClassNode(1, sPath = cmFile.getParameter(StringTable.Get(1299173885) + i.ToString().PadLeft(6, '0'), string.Empty), cmFile.getParameter(StringTable.Get(1299173829) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173805) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173813) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173789) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173477) + i.ToString().PadLeft(6, '0'), string.Empty)));
 				i++;
 			}
 			while (sPath != string.Empty);
@@ -579,8 +579,8 @@ namespace bSCRIBE
 			FileListView.Columns[4].Text = StringTable.Get(1299181307);
 
 			// The marker is put in front of the sorted column's header after all five headers are
-			// reset, so it is never applied twice. Log.index must be a valid column index.
-			FileListView.Columns[Log.index].Text = (Log.sortOrder == System.Windows.Forms.SortOrder.Descending ? StringTable.Get(1299181249) : StringTable.Get(1299181300)) + FileListView.Columns[Log.index].Text;
+			// reset, so it is never applied twice. Log.columnIndex must be a valid column index.
+			FileListView.Columns[Log.columnIndex].Text = (Log.sortOrder == System.Windows.Forms.SortOrder.Descending ? StringTable.Get(1299181249) : StringTable.Get(1299181300)) + FileListView.Columns[Log.columnIndex].Text;
 		}
 
 		/// <summary>

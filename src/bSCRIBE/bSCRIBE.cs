@@ -214,7 +214,7 @@ namespace bSCRIBE {
 			// list sorting
 			ListViewItemComparer comparer = new ListViewItemComparer();
 			// One sort type per list column, by column index: text, number, text, date.
-			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Text, ListViewItemComparer.SortType.Number, ListViewItemComparer.SortType.Text, ListViewItemComparer.SortType.Date });
+			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Numeric, ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Date });
 			Log = comparer;
 			SortCombo.Items.AddRange(ExtensionFilters);
 			ProfileCombo.Items.AddRange(IgnoredNames);

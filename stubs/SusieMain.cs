@@ -1,0 +1,44 @@
+// Stand-in for SUSIE_CONTOL, the program's host of Susie image plug-ins (native Windows DLLs).
+// No plug-in is loaded: SusieMain.cjy decodes with System.Drawing and returns null when it cannot.
+using System.Drawing;
+using System.IO;
+
+namespace SUSIE_CONTOL
+{
+	public sealed class SusiePlugin
+	{
+	}
+
+	public sealed class SusieMain
+	{
+		public Bitmap cjy(SusiePlugin plugin, string path)
+		{
+			try
+			{
+				using (Image image = Image.FromFile(path))
+				{
+					return new Bitmap(image);
+				}
+			}
+			catch
+			{
+				return null;
+			}
+		}
+
+		public Bitmap cjy(SusiePlugin plugin, Stream stream)
+		{
+			try
+			{
+				using (Image image = Image.FromStream(stream))
+				{
+					return new Bitmap(image);
+				}
+			}
+			catch
+			{
+				return null;
+			}
+		}
+	}
+}

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace bSCRIBE.Tests
+{
+	/// <summary>
+	/// Runs the program's main form on a thread of its own, as the program's start does, with its
+	/// settings files in a fresh folder; the body runs once the form is shown, then the form closes.
+	/// </summary>
+	internal static class FormHarness
+	{
+		static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		public static string NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "bscribe-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		/// <summary>Points the settings files at folder, as -C does for the main one.</summary>
+		public static void UseSettingsFolder(string folder)
+		{
+			SetStatic("ExcludeFilter", Path.Combine(folder, "settings.bag"));
+			SetStatic("IncludeFilter", Path.Combine(folder, "template.bag"));
+			SetStatic("CurrentUser", folder);
+		}
+
+		public static void Run(string folder, Action<bSCRIBE> body)
+		{
+			UseSettingsFolder(folder);
+			Exception failure = null;
+			Thread thread = new Thread(() =>
+			{
+				try
+				{
+					bSCRIBE form = new bSCRIBE();
+					form.Shown += (s, e) =>
+					{
+						try
+						{
+							// The test runner's own arguments reach the form as files: start from an empty list.
+							Control<ListView>(form, "FileListView").Items.Clear();
+							body(form);
+						}
+						catch (Exception ex) { failure = ex; }
+						finally { form.Close(); }
+					};
+					Application.Run(form);
+				}
+				catch (Exception ex) { failure = failure ?? ex; }
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the form did not close");
+			if (failure != null) throw new Exception("form test failed", failure);
+		}
+
+		/// <summary>Answers the next modal dialog the form opens with result.</summary>
+		public static void Answer(DialogResult result, Action<Form> inspect = null)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.Modal)
+					{
+						timer.Stop();
+						timer.Dispose();
+						if (inspect != null) inspect(open);
+						open.DialogResult = result;
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		public static T Control<T>(object form, string name) { return (T)Field(form, name); }
+
+		public static object Field(object target, string name)
+		{
+			return target.GetType().GetField(name, Any).GetValue(target);
+		}
+
+		public static void SetField(object target, string name, object value)
+		{
+			target.GetType().GetField(name, Any).SetValue(target, value);
+		}
+
+		public static void SetStatic(string name, object value)
+		{
+			typeof(bSCRIBE).GetField(name, Any).SetValue(null, value);
+		}
+
+		public static object Call(object target, string name, params object[] args)
+		{
+			try
+			{
+				foreach (MethodInfo method in target.GetType().GetMethods(Any))
+				{
+					if (method.Name == name && method.GetParameters().Length == args.Length) return method.Invoke(method.IsStatic ? null : target, args);
+				}
+				throw new MissingMethodException(name);
+			}
+			catch (TargetInvocationException ex)
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Raises a handler the way its control does: with the control as sender.</summary>
+		public static void Click(object form, string handler, string sender = null)
+		{
+			Call(form, handler, sender == null ? form : Field(form, sender), EventArgs.Empty);
+		}
+	}
+}
