@@ -7,7 +7,6 @@ internal static class Program
 	private static void Main()
 	{
 		Application.EnableVisualStyles();
-		Application.SetCompatibleTextRenderingDefault(false);
 		Application.Run(new bSCRIBE.bSCRIBE());
 	}
 }

@@ -527,10 +527,11 @@ namespace bSCRIBE
 			this.TopPanel.AutoSize = true;
 			this.TopPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.TopPanel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.TopPanel.WrapContents = false;
 			this.TopPanel.Name = "TopPanel";
 			// BackupNameTextBox
 			this.BackupNameTextBox.AllowDrop = true;
-			this.BackupNameTextBox.Size = new System.Drawing.Size(360, 20);
+			this.BackupNameTextBox.Size = new System.Drawing.Size(330, 20);
 			this.BackupNameTextBox.Name = "BackupNameTextBox";
 			this.BackupNameTextBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowDirectoryDrop);
 			this.BackupNameTextBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropSingleFile);
@@ -542,7 +543,7 @@ namespace bSCRIBE
 			this.ScheduleButton.Click += new System.EventHandler(this.BrowseSourceFolder);
 			// ScheduleCombo
 			this.ScheduleCombo.FormattingEnabled = true;
-			this.ScheduleCombo.Size = new System.Drawing.Size(360, 21);
+			this.ScheduleCombo.Size = new System.Drawing.Size(330, 21);
 			this.ScheduleCombo.AllowDrop = true;
 			this.ScheduleCombo.Name = "ScheduleCombo";
 			this.ScheduleCombo.SelectedIndexChanged += new System.EventHandler(this.CopyDropDownText);
@@ -559,6 +560,7 @@ namespace bSCRIBE
 			this.BottomPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.BottomPanel.AllowDrop = true;
 			this.BottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.BottomPanel.WrapContents = false;
 			this.BottomPanel.Name = "BottomPanel";
 			this.BottomPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowProjectDrop);
 			this.BottomPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleFileDropOpen);
@@ -650,6 +652,7 @@ namespace bSCRIBE
 			this.FilesBar.AutoSize = true;
 			this.FilesBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.FilesBar.Dock = System.Windows.Forms.DockStyle.Top;
+			this.FilesBar.WrapContents = false;
 			this.FilesBar.Name = "FilesBar";
 			// ResetButton
 			this.ResetButton.AutoSize = true;
@@ -750,6 +753,7 @@ namespace bSCRIBE
 			this.SortRow.Controls.Add(this.RepairButton);
 			this.SortRow.AutoSize = true;
 			this.SortRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.SortRow.WrapContents = false;
 			this.SortRow.Name = "SortRow";
 			// SortCombo
 			this.SortCombo.FormattingEnabled = true;
@@ -779,6 +783,7 @@ namespace bSCRIBE
 			this.ProfileRow.Controls.Add(this.InstallButton);
 			this.ProfileRow.AutoSize = true;
 			this.ProfileRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.ProfileRow.WrapContents = false;
 			this.ProfileRow.Name = "ProfileRow";
 			// ProfileCombo
 			this.ProfileCombo.FormattingEnabled = true;
@@ -812,6 +817,7 @@ namespace bSCRIBE
 			this.OffsetRow.Controls.Add(this.ReportOffsetUpDown);
 			this.OffsetRow.AutoSize = true;
 			this.OffsetRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.OffsetRow.WrapContents = false;
 			this.OffsetRow.Name = "OffsetRow";
 			// ConfirmCheck
 			this.ConfirmCheck.AutoSize = true;
@@ -829,6 +835,7 @@ namespace bSCRIBE
 			this.LimitRow.Controls.Add(this.ReportLimitUpDown);
 			this.LimitRow.AutoSize = true;
 			this.LimitRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.LimitRow.WrapContents = false;
 			this.LimitRow.Name = "LimitRow";
 			// SortDescendingCheck
 			this.SortDescendingCheck.AutoSize = true;
@@ -848,6 +855,7 @@ namespace bSCRIBE
 			this.FromRow.Controls.Add(this.StartDatePicker);
 			this.FromRow.AutoSize = true;
 			this.FromRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.FromRow.WrapContents = false;
 			this.FromRow.Name = "FromRow";
 			// DateEnabledCheck
 			this.DateEnabledCheck.AutoSize = true;
@@ -875,6 +883,7 @@ namespace bSCRIBE
 			this.ToRow.Controls.Add(this.EndDatePicker);
 			this.ToRow.AutoSize = true;
 			this.ToRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.ToRow.WrapContents = false;
 			this.ToRow.Name = "ToRow";
 			// DateRangeCheck
 			this.DateRangeCheck.AutoSize = true;
@@ -935,6 +944,7 @@ namespace bSCRIBE
 			this.LockRow.Controls.Add(this.LockCombo);
 			this.LockRow.AutoSize = true;
 			this.LockRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.LockRow.WrapContents = false;
 			this.LockRow.Name = "LockRow";
 			// LockCheck
 			this.LockCheck.AutoSize = true;
@@ -954,6 +964,7 @@ namespace bSCRIBE
 			this.SelectionFlow.AutoSize = true;
 			this.SelectionFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.SelectionFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.SelectionFlow.WrapContents = false;
 			this.SelectionFlow.Name = "SelectionFlow";
 			// AutoRadio
 			this.AutoRadio.AutoSize = true;
@@ -1009,6 +1020,7 @@ namespace bSCRIBE
 			this.FormatFlow.AutoSize = true;
 			this.FormatFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.FormatFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.FormatFlow.WrapContents = false;
 			this.FormatFlow.Name = "FormatFlow";
 			// TextFormatRadio
 			this.TextFormatRadio.AutoSize = true;
@@ -1045,6 +1057,7 @@ namespace bSCRIBE
 			this.LogGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.LogGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.LogGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.LogGroupFlow.WrapContents = false;
 			this.LogGroupFlow.Name = "LogGroupFlow";
 			// VerifyRadio
 			this.VerifyRadio.AutoSize = true;
@@ -1071,6 +1084,7 @@ namespace bSCRIBE
 			this.FolderFlow.AutoSize = true;
 			this.FolderFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.FolderFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.FolderFlow.WrapContents = false;
 			this.FolderFlow.Name = "FolderFlow";
 			// ModeRadio
 			this.ModeRadio.AutoSize = true;
@@ -1089,6 +1103,7 @@ namespace bSCRIBE
 			this.ReportRow.Controls.Add(this.ReportButton);
 			this.ReportRow.AutoSize = true;
 			this.ReportRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.ReportRow.WrapContents = false;
 			this.ReportRow.Name = "ReportRow";
 			// ReportCombo
 			this.ReportCombo.FormattingEnabled = true;
@@ -1126,6 +1141,7 @@ namespace bSCRIBE
 			this.NamingFlow.AutoSize = true;
 			this.NamingFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.NamingFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.NamingFlow.WrapContents = false;
 			this.NamingFlow.Name = "NamingFlow";
 			// MoveRadio
 			this.MoveRadio.AutoSize = true;
@@ -1141,6 +1157,7 @@ namespace bSCRIBE
 			this.NumberRow.Controls.Add(this.IntervalUpDown);
 			this.NumberRow.AutoSize = true;
 			this.NumberRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.NumberRow.WrapContents = false;
 			this.NumberRow.Name = "NumberRow";
 			// ReportLabel
 			this.ReportLabel.AutoSize = true;
@@ -1174,6 +1191,7 @@ namespace bSCRIBE
 			this.PatternRow.Controls.Add(this.ColorButton);
 			this.PatternRow.AutoSize = true;
 			this.PatternRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.PatternRow.WrapContents = false;
 			this.PatternRow.Name = "PatternRow";
 			// PathCombo
 			this.PathCombo.FormattingEnabled = true;
@@ -1257,6 +1275,7 @@ namespace bSCRIBE
 			this.BackupOptionsGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.BackupOptionsGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.BackupOptionsGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.BackupOptionsGroupFlow.WrapContents = false;
 			this.BackupOptionsGroupFlow.Name = "BackupOptionsGroupFlow";
 			// PinCheck
 			this.PinCheck.AutoSize = true;
@@ -1296,6 +1315,7 @@ namespace bSCRIBE
 			this.ThrottleGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.ThrottleGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.ThrottleGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.ThrottleGroupFlow.WrapContents = false;
 			this.ThrottleGroupFlow.Name = "ThrottleGroupFlow";
 			// ArchiveFlow
 			this.ArchiveFlow.Controls.Add(this.ArchiveZipRadio);
@@ -1304,6 +1324,7 @@ namespace bSCRIBE
 			this.ArchiveFlow.AutoSize = true;
 			this.ArchiveFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.ArchiveFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.ArchiveFlow.WrapContents = false;
 			this.ArchiveFlow.Name = "ArchiveFlow";
 			// ArchiveZipRadio
 			this.ArchiveZipRadio.AutoSize = true;
@@ -1364,6 +1385,7 @@ namespace bSCRIBE
 			this.AdvancedGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.AdvancedGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.AdvancedGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.AdvancedGroupFlow.WrapContents = false;
 			this.AdvancedGroupFlow.Name = "AdvancedGroupFlow";
 			// AdvancedCheck
 			this.AdvancedCheck.AutoSize = true;
@@ -1434,6 +1456,7 @@ namespace bSCRIBE
 			this.RetryGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.RetryGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.RetryGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.RetryGroupFlow.WrapContents = false;
 			this.RetryGroupFlow.Name = "RetryGroupFlow";
 			// RetryAllCheck
 			this.RetryAllCheck.AutoSize = true;
@@ -1484,6 +1507,7 @@ namespace bSCRIBE
 			this.DeleteGroupFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.DeleteGroupFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.DeleteGroupFlow.Location = new System.Drawing.Point(3, 16);
+			this.DeleteGroupFlow.WrapContents = false;
 			this.DeleteGroupFlow.Name = "DeleteGroupFlow";
 			// PermanentCheck
 			this.PermanentCheck.AutoSize = true;

@@ -106,7 +106,9 @@ namespace bSCRIBE {
 		}
 
 		private void UpdateControlStates() {
+			// the run needs files and a target folder
 			SaveButton.Enabled = BackupSettingsMenu.Enabled = FileListView.Items.Count != 0 && BackupNameTextBox.Text != string.Empty;
+			SelectAllMenu.Enabled = FileListView.Items.Count != 0;
 			ResetButton.Enabled = DeleteItemMenu.Enabled = FileListView.SelectedItems.Count != 0;
 		}
 

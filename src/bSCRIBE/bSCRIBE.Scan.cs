@@ -8,7 +8,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
-using CLASS_CONTROL;
 
 namespace bSCRIBE {
 	public partial class bSCRIBE {
@@ -113,9 +112,9 @@ namespace bSCRIBE {
 			return NameFormatter.ahk(true, number, DateTime.Now, DateTime.Now, PathCombo.Text, StringTable.sHT[29]).Replace(StringTable.sHT[1], string.Empty);
 		}
 
-		/// <summary>The five list columns: name, size, type, date, full path.</summary>
+		/// <summary>The five list columns as AddRootItem fills them: name, size, type, date, full path.</summary>
 		private static string[] ListingColumns(FileInfo file) {
-			return new string[] { file.Name, file.Length.ToString(CultureInfo.InvariantCulture), GetFileTypeDescription(file.Extension) ?? string.Empty, file.LastWriteTime.ToString(CultureInfo.InvariantCulture), file.FullName };
+			return new string[] { file.Name, file.Length.ToString(), GetFileTypeDescription(file.Extension) ?? string.Empty, file.LastWriteTime.ToString(), file.FullName };
 		}
 
 		private static string[] ListingHeaders() {
@@ -178,9 +177,11 @@ namespace bSCRIBE {
 			public ScanFilter(bSCRIBE form) {
 				showHidden = form.ShowHiddenCheck.Checked;
 				showSystem = form.ShowSystemCheck.Checked;
-				// The checked categories' extensions, keyed as BuildExtensionIndex keys them.
+				// The checked categories' extensions (the index RebuildNodeIndex keeps, keyed as
+				// BuildExtensionIndex keys them), less those left unchecked in ProfileList.
 				if(form.ExtensionEnabledCheck.Checked) {
-					categories = new HashSet<string>(ClassControl.BuildExtensionIndex(form.NodesByKey, form.RecentKeys).Keys, StringComparer.OrdinalIgnoreCase);
+					categories = new HashSet<string>(form.ExtensionIndex.Keys, StringComparer.OrdinalIgnoreCase);
+					categories.ExceptWith(form.CheckedItemsText(false, form.ProfileList).Split(new string[] { StringTable.Get(1299181141) }, StringSplitOptions.RemoveEmptyEntries));
 				}
 				// The name filter: FilterCombo's text as a wildcard pattern (* and ?), matched against the file name.
 				if(form.FilterEnabledCheck.Checked && form.FilterCombo.Text != string.Empty) {

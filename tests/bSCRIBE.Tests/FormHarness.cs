@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,16 +33,22 @@ namespace bSCRIBE.Tests
 			SetStatic("CurrentUser", folder);
 		}
 
+		/// <summary>
+		/// Starts the main form as the program's Main does, on a thread of its own, runs body once the
+		/// form's own Shown handler is through, then closes the form as a person would.
+		/// </summary>
 		public static void Run(string folder, Action<bSCRIBE> body)
 		{
 			UseSettingsFolder(folder);
 			Exception failure = null;
 			Thread thread = new Thread(() =>
 			{
+				// An unhandled exception in a handler fails the test instead of opening Mono's dialog.
+				Application.ThreadException += (s, e) => { failure = failure ?? e.Exception; };
 				try
 				{
 					bSCRIBE form = new bSCRIBE();
-					form.Shown += (s, e) =>
+					form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
 					{
 						try
 						{
@@ -49,17 +56,38 @@ namespace bSCRIBE.Tests
 							Control<ListView>(form, "FileListView").Items.Clear();
 							body(form);
 						}
-						catch (Exception ex) { failure = ex; }
+						catch (Exception ex) { failure = failure ?? ex; }
 						finally { form.Close(); }
-					};
+					}));
 					Application.Run(form);
 				}
 				catch (Exception ex) { failure = failure ?? ex; }
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
-			Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the form did not close");
+			Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the form did not close");
 			if (failure != null) throw new Exception("form test failed", failure);
+		}
+
+		/// <summary>Runs the program's own Main until its window is up, then closes the window.</summary>
+		public static void RunMain(string folder)
+		{
+			UseSettingsFolder(folder);
+			MethodInfo main = typeof(bSCRIBE).Assembly.GetType("Program").GetMethod("Main", Any);
+			Thread thread = new Thread(() => main.Invoke(null, null));
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			Form form = null;
+			for (int wait = 0; wait < 300 && form == null; wait++)
+			{
+				Thread.Sleep(100);
+				form = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open is bSCRIBE && open.Visible);
+			}
+			Assert.NotNull(form);
+			// The form's Shown handler lets other messages run; a close that arrives then is lost.
+			Thread.Sleep(3000);
+			form.BeginInvoke((Action)form.Close);
+			Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the form did not close");
 		}
 
 		/// <summary>Answers the next modal dialog the form opens with result.</summary>
