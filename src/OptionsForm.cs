@@ -79,7 +79,7 @@ public sealed partial class OptionsForm : Form
 		this.selectedClasses = nodes3;
 		this.hiddenClasses = nodes4;
 		this.classAddresses = codes;
-		this.classControl.SetViewOptions(new List<ulong>(codes), isEditable, canCheck, isSingleView, true);
+		this.classControl.SetViewOptions(new List<ulong>(codes), isEditable, canCheck, isSingleView, false);
 		this.classControl.PopulateTree(1, nodes1, codes, remList, ClassControl.ColorBlack);
 		this.classControl.PopulateTree(3, nodes3, codes, remList, ClassControl.ColorBlack);
 		this.classControl.PopulateTree(4, nodes4, codes, remList, ClassControl.ColorBlack);

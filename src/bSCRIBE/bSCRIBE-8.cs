@@ -410,20 +410,25 @@ namespace bSCRIBE
 			SelectAllCheck.Checked = cmFile.getParameter(StringTable.Get(1299173687), SelectAllCheck.Checked);
 			ExcludeEnabledCheck.Checked = cmFile.getParameter(StringTable.Get(1299173649), ExcludeEnabledCheck.Checked);
 
-			PendingNodes.Clear();
-
-			i = 0;
-
-			do
+			// Only a file saved with its list brings the main tree back; the template applied at
+			// start would otherwise replace the tree the main settings file keeps between runs.
+			if (complete == true)
 			{
-				// Same read-until-empty-path pattern as the other node lists: the terminating
-				// blank node is added too, so this list is never empty after loading. The first
-				// argument, 1, tags these nodes apart from the 3 and 4 used for the next two
-				// lists.
-				PendingNodes.Add(new CLASS_CONTROL.ClassControl.ClassNode(1, sPath = cmFile.getParameter(StringTable.Get(1299173885) + i.ToString().PadLeft(6, '0'), string.Empty), cmFile.getParameter(StringTable.Get(1299173829) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173805) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173813) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173789) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173477) + i.ToString().PadLeft(6, '0'), string.Empty)));
-				i++;
+				PendingNodes.Clear();
+
+				i = 0;
+
+				do
+				{
+					// Same read-until-empty-path pattern as the other node lists: the terminating
+					// blank node is added too, so this list is never empty after loading. The first
+					// argument, 1, tags these nodes apart from the 3 and 4 used for the next two
+					// lists.
+					PendingNodes.Add(new CLASS_CONTROL.ClassControl.ClassNode(1, sPath = cmFile.getParameter(StringTable.Get(1299173885) + i.ToString().PadLeft(6, '0'), string.Empty), cmFile.getParameter(StringTable.Get(1299173829) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173805) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173813) + i.ToString().PadLeft(6, '0'), 0ul), cmFile.getParameter(StringTable.Get(1299173789) + i.ToString().PadLeft(6, '0'), true), cmFile.getParameter(StringTable.Get(1299173477) + i.ToString().PadLeft(6, '0'), string.Empty)));
+					i++;
+				}
+				while (sPath != string.Empty);
 			}
-			while (sPath != string.Empty);
 
 			SecondNodeList.Clear();
 

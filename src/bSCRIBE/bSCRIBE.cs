@@ -177,9 +177,9 @@ namespace bSCRIBE {
 							SelectedTargetPath = args[index].Substring(2);
 
 						} else if(args[index][1] == 'C' || args[index][1] == 'c') {
-							// -C gives a full path to the settings file. Its name and its folder
-							// are stored apart.
-							ExcludeFilter = Path.GetFileName(args[index].Substring(2));
+							// -C gives a full path to the settings file, kept whole; its folder
+							// is also stored apart.
+							ExcludeFilter = args[index].Substring(2);
 							CurrentUser = Path.GetDirectoryName(args[index].Substring(2));
 
 						} else if(args[index][1] == 'X' || args[index][1] == 'x') {

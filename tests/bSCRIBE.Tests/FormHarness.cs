@@ -102,8 +102,8 @@ namespace bSCRIBE.Tests
 					{
 						timer.Stop();
 						timer.Dispose();
-						if (inspect != null) inspect(open);
-						open.DialogResult = result;
+						try { if (inspect != null) inspect(open); }
+						finally { open.DialogResult = result; }
 						return;
 					}
 				}
