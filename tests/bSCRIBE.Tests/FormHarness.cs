@@ -64,6 +64,8 @@ namespace bSCRIBE.Tests
 				catch (Exception ex) { failure = failure ?? ex; }
 			});
 			thread.SetApartmentState(ApartmentState.STA);
+			// A form that never closes must not keep the test runner alive.
+			thread.IsBackground = true;
 			thread.Start();
 			Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the form did not close");
 			if (failure != null) throw new Exception("form test failed", failure);
@@ -76,6 +78,8 @@ namespace bSCRIBE.Tests
 			MethodInfo main = typeof(bSCRIBE).Assembly.GetType("Program").GetMethod("Main", Any);
 			Thread thread = new Thread(() => main.Invoke(null, null));
 			thread.SetApartmentState(ApartmentState.STA);
+			// A form that never closes must not keep the test runner alive.
+			thread.IsBackground = true;
 			thread.Start();
 			Form form = null;
 			for (int wait = 0; wait < 300 && form == null; wait++)
