@@ -15,9 +15,9 @@ namespace SUSIE_CONTOL
 		{
 			try
 			{
-				using (Image image = Image.FromFile(path))
+				using (FileStream stream = File.OpenRead(path))
 				{
-					return new Bitmap(image);
+					return cjy(plugin, stream);
 				}
 			}
 			catch

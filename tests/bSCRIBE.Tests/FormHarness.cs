@@ -63,12 +63,17 @@ namespace bSCRIBE.Tests
 				}
 				catch (Exception ex) { failure = failure ?? ex; }
 			});
-			thread.SetApartmentState(ApartmentState.STA);
-			// A form that never closes must not keep the test runner alive.
-			thread.IsBackground = true;
-			thread.Start();
+			StartFormThread(thread);
 			Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the form did not close");
 			if (failure != null) throw new Exception("form test failed", failure);
+		}
+
+		/// <summary>Starts a form thread; a form that never closes must not keep the test runner alive.</summary>
+		static void StartFormThread(Thread thread)
+		{
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
+			thread.Start();
 		}
 
 		/// <summary>Runs the program's own Main until its window is up, then closes the window.</summary>
@@ -77,10 +82,7 @@ namespace bSCRIBE.Tests
 			UseSettingsFolder(folder);
 			MethodInfo main = typeof(bSCRIBE).Assembly.GetType("Program").GetMethod("Main", Any);
 			Thread thread = new Thread(() => main.Invoke(null, null));
-			thread.SetApartmentState(ApartmentState.STA);
-			// A form that never closes must not keep the test runner alive.
-			thread.IsBackground = true;
-			thread.Start();
+			StartFormThread(thread);
 			Form form = null;
 			for (int wait = 0; wait < 300 && form == null; wait++)
 			{
