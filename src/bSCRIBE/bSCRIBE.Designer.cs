@@ -535,6 +535,7 @@ namespace bSCRIBE
 			this.BackupNameTextBox.Name = "BackupNameTextBox";
 			this.BackupNameTextBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowDirectoryDrop);
 			this.BackupNameTextBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropSingleFile);
+			this.BackupNameTextBox.TextChanged += (s, e) => this.UpdateControlStates();
 			// ScheduleButton
 			this.ScheduleButton.AutoSize = true;
 			this.ScheduleButton.Text = "...";

@@ -189,10 +189,15 @@ namespace bSCRIBE {
 				}
 				foreach(object entry in form.SortCombo.Items) { skipFiles.Add(entry.ToString()); }
 				foreach(object entry in form.ProfileCombo.Items) { skipFolders.Add(entry.ToString()); }
-				fromTime = form.DateEnabledCheck.Checked ? form.DateFromPicker.Value.Date + form.StartDatePicker.Value.TimeOfDay : DateTime.MinValue;
-				toTime = form.DateRangeCheck.Checked ? form.DateToPicker.Value.Date + form.EndDatePicker.Value.TimeOfDay : DateTime.MaxValue;
+				// The time pickers show whole seconds: bounds and write times are compared at that.
+				fromTime = form.DateEnabledCheck.Checked ? WholeSeconds(form.DateFromPicker.Value.Date + form.StartDatePicker.Value.TimeOfDay) : DateTime.MinValue;
+				toTime = form.DateRangeCheck.Checked ? WholeSeconds(form.DateToPicker.Value.Date + form.EndDatePicker.Value.TimeOfDay) : DateTime.MaxValue;
 				minSize = form.ConfirmCheck.Checked ? form.ReportOffsetUpDown.Value : decimal.Zero;
 				maxSize = form.SortDescendingCheck.Checked ? form.ReportLimitUpDown.Value : decimal.MaxValue;
+			}
+
+			static DateTime WholeSeconds(DateTime time) {
+				return time.AddTicks(-(time.Ticks % TimeSpan.TicksPerSecond));
 			}
 
 			bool AttributesAllowed(FileAttributes attributes) {
@@ -207,7 +212,7 @@ namespace bSCRIBE {
 				if(!AttributesAllowed(file.Attributes) || skipFiles.Contains(file.Name)) { return false; }
 				if(categories != null && (file.Extension.Length < 2 || !categories.Contains(StringTable.ana(1299172720) + file.Extension.Substring(1)))) { return false; }
 				if(namePattern != null && !namePattern.IsMatch(file.Name)) { return false; }
-				DateTime written = file.LastWriteTime;
+				DateTime written = WholeSeconds(file.LastWriteTime);
 				if(written < fromTime || written > toTime) { return false; }
 				return file.Length >= minSize && file.Length <= maxSize;
 			}

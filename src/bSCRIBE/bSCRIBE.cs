@@ -213,8 +213,8 @@ namespace bSCRIBE {
 
 			// list sorting
 			ListViewItemComparer comparer = new ListViewItemComparer();
-			// One sort type per list column, by column index: text, number, text, date.
-			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Numeric, ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Date });
+			// One sort type per list column, by column index: text, number, text, date, text.
+			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Numeric, ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Date, ListViewItemComparer.SortType.Alphabetic });
 			Log = comparer;
 			SortCombo.Items.AddRange(ExtensionFilters);
 			ProfileCombo.Items.AddRange(IgnoredNames);

@@ -117,6 +117,19 @@ namespace bSCRIBE.Tests
 			timer.Start();
 		}
 
+		/// <summary>
+		/// Answers the next file dialog with path as a person would: typed into Mono's name box and
+		/// confirmed with its own button (a file dialog closed any other way reports Cancel).
+		/// </summary>
+		public static void AnswerFile(FileDialog files, string path)
+		{
+			Answer(DialogResult.OK, dialog =>
+			{
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(files)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(files)).PerformClick();
+			});
+		}
+
 		public static T Control<T>(object form, string name) { return (T)Field(form, name); }
 
 		public static object Field(object target, string name)

@@ -135,6 +135,21 @@ namespace bSCRIBE.Tests
 		}
 
 		[Fact]
+		public void DateRangeComparesAtTheSecondsThePickersShow()
+		{
+			// The time pickers keep milliseconds they never show.
+			Assert.Equal(All, Listed(form =>
+			{
+				Check(form, "DateEnabledCheck", true);
+				Check(form, "DateRangeCheck", true);
+				Control<DateTimePicker>(form, "DateFromPicker").Value = Written;
+				Control<DateTimePicker>(form, "StartDatePicker").Value = Written.AddMilliseconds(500);
+				Control<DateTimePicker>(form, "DateToPicker").Value = Written;
+				Control<DateTimePicker>(form, "EndDatePicker").Value = Written;
+			}, data => File.SetLastWriteTime(Path.Combine(data, "e.log"), Written.AddMilliseconds(300))));
+		}
+
+		[Fact]
 		public void SizeBoundsKeepFilesBetweenThem()
 		{
 			Assert.Equal(new[] { ".h.txt", "b.log", "d.txt", "e.log" }, Listed(form =>

@@ -48,6 +48,27 @@ namespace bSCRIBE.Tests
 		}
 
 		[Fact]
+		public void TabEditsReachTheSavedSettingsAndTheCategoriesDialog()
+		{
+			string settings = Path.Combine(NewFolder(), "s.set");
+			string[] inDialog = null;
+			Run(NewFolder(), form =>
+			{
+				AddCategory(form, "saved");
+				AnswerFile(Control<SaveFileDialog>(form, "SaveDialog"), settings);
+				Click(form, "SaveDocumentAs");
+				AddCategory(form, "shown");
+				Answer(DialogResult.OK, dialog => inDialog = Control<TreeView>(Field(dialog, "classControl"), "treeRule").Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+				Click(form, "ShowClassDialog");
+				Assert.Equal(new[] { "saved", "shown" }, TreeRoot(form).Nodes.Cast<TreeNode>().Select(node => node.Text));
+			});
+			Assert.Equal(new[] { "saved", "shown" }, inDialog);
+			ShellUtilities.NamedItemBag bag = new ShellUtilities.NamedItemBag();
+			Assert.True(bag.Load(settings));
+			Assert.Contains(Enumerable.Range(0, 10).Select(index => bag.getParameter(StringTable.Get(1299173885) + index.ToString().PadLeft(6, '0'), string.Empty)), path => path.EndsWith("saved"));
+		}
+
+		[Fact]
 		public void AProjectFileSavedWithItsListRestoresOptionsTreeAndList()
 		{
 			string project = Path.Combine(NewFolder(), "project.bag");

@@ -94,6 +94,41 @@ namespace bSCRIBE.Tests
 		}
 
 		[Fact]
+		public void APathColumnClickAfterASizeSortSortsByPath()
+		{
+			string folder = NewFolder();
+			string[] files = { MakeFile(folder, "b", 5), MakeFile(folder, "a", 30) };
+			Run(folder, form =>
+			{
+				ListView list = Control<ListView>(form, "FileListView");
+				Call(form, "AddFiles", new object[] { files });
+				Call(form, "SortByColumn", list, new ColumnClickEventArgs(1));
+				Call(form, "SortByColumn", list, new ColumnClickEventArgs(4));
+				Assert.Equal(new[] { "a", "b" }, Names(list));
+			});
+		}
+
+		[Fact]
+		public void AFolderTypedIntoTheOutputBoxEnablesRunAndTheRunWritesThere()
+		{
+			string folder = NewFolder(), output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
+			string file = MakeFile(folder, "a.txt", 1);
+			Run(folder, form =>
+			{
+				Button run = Control<Button>(form, "SaveButton");
+				TextBox target = Control<TextBox>(form, "BackupNameTextBox");
+				target.Text = string.Empty;
+				Call(form, "HandleFilesDropped", Control<ListView>(form, "FileListView"), Drop(file));
+				target.Text = output;
+				Assert.True(run.Enabled);
+				run.PerformClick();
+				target.Text = string.Empty;
+				Assert.False(run.Enabled);
+			});
+			Assert.Single(Directory.GetFiles(output));
+		}
+
+		[Fact]
 		public void RunIsEnabledOnlyWithFilesAndAFolderAndAMissingFolderIsRefused()
 		{
 			string folder = NewFolder();
