@@ -383,7 +383,10 @@ public sealed partial class ShellUtilities
 					// The registry value of the extension key names a class key whose default
 					// value is the type description; failures fall back to the extension without
 					// its dot plus a suffix.
-					return (string)Registry.ClassesRoot.OpenSubKey(progId).GetValue(string.Empty);
+					using (RegistryKey classKey = Registry.ClassesRoot.OpenSubKey(progId))
+					{
+						return (string)classKey.GetValue(string.Empty);
+					}
 				}
 			}
 			catch
@@ -403,11 +406,13 @@ public sealed partial class ShellUtilities
 	{
 		try
 		{
-			Graphics graphics = Graphics.FromImage(new Bitmap(width, height));
-			StringFormat stringFormat = new StringFormat();
-			SizeF size = graphics.MeasureString(text, font, width, stringFormat);
-			graphics.Dispose();
-			return size.Width;
+			using (Bitmap bitmap = new Bitmap(width, height))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			using (StringFormat stringFormat = new StringFormat())
+			{
+				SizeF size = graphics.MeasureString(text, font, width, stringFormat);
+				return size.Width;
+			}
 		}
 		catch
 		{
@@ -820,7 +825,7 @@ public sealed partial class ShellUtilities
 	{
 		int index;
 		string result = (path + StringTable.ana(1299171602)).ToLower().Replace(StringTable.ana(1299148763), StringTable.ana(1299148759));
-		if ((index = path.IndexOf(StringTable.ana(1299177285))) != -1)
+		if ((index = result.IndexOf(StringTable.ana(1299177285))) != -1)
 		{
 			result = path.Substring(0, index + 4);
 		}
@@ -943,7 +948,10 @@ public sealed partial class ShellUtilities
 		Graphics graphics = Graphics.FromImage(bitmap);
 		// The whole canvas is filled first so the margins left by letterboxing show the background
 		// colour.
-		graphics.FillRectangle(new SolidBrush(background), 0, 0, width, height);
+		using (SolidBrush brush = new SolidBrush(background))
+		{
+			graphics.FillRectangle(brush, 0, 0, width, height);
+		}
 		float scaledWidth = (float)width / (float)source.Width;
 		float scaledHeight = (float)height / (float)source.Height;
 		// The smaller scale keeps the aspect ratio so the image fits both sides, and it is then
@@ -971,11 +979,13 @@ public sealed partial class ShellUtilities
 				{
 					if (mayAnimate)
 					{
-						Image probe = Image.FromFile(path);
-						if (probe != null && ImageAnimator.CanAnimate(probe))
+						using (Image probe = Image.FromFile(path))
 						{
-							message = StringTable.ana(1299148689) + path + StringTable.ana(1299181229);
-							return null;
+							if (probe != null && ImageAnimator.CanAnimate(probe))
+							{
+								message = StringTable.ana(1299148689) + path + StringTable.ana(1299181229);
+								return null;
+							}
 						}
 					}
 					// Plugins that support streams load through GDI+ directly; the rest go through
@@ -1015,11 +1025,13 @@ public sealed partial class ShellUtilities
 							stream.Position = 0L;
 							if (mayAnimate)
 							{
-								Image probe = Image.FromStream(stream);
-								if (probe != null && ImageAnimator.CanAnimate(probe))
+								using (Image probe = Image.FromStream(stream))
 								{
-									message = StringTable.ana(1299148689) + path + StringTable.ana(1299181229);
-									return null;
+									if (probe != null && ImageAnimator.CanAnimate(probe))
+									{
+										message = StringTable.ana(1299148689) + path + StringTable.ana(1299181229);
+										return null;
+									}
 								}
 								// The probe consumed the stream, so it is rewound before the real
 								// load.
@@ -1027,7 +1039,9 @@ public sealed partial class ShellUtilities
 							}
 							if (plugin.SupportsStream)
 							{
-								if ((image = Image.FromStream(stream)) == null)
+								// The image keeps a stream of its own, because GDI+ reads from it
+								// for as long as the image lives and this one is disposed here.
+								if ((image = Image.FromStream(new MemoryStream(stream.ToArray()))) == null)
 								{
 									message = StringTable.ana(1299148414) + path + StringTable.ana(1299181229);
 									return null;
@@ -1188,6 +1202,7 @@ public sealed partial class ShellUtilities
 			}
 			catch
 			{
+				return false;
 			}
 		}
 		// A missing file counts as success.
@@ -1611,7 +1626,7 @@ public sealed partial class ShellUtilities
 			{
 				if (comboBox.Items.Contains(directory))
 				{
-					comboBox.SelectedText = directory;
+					comboBox.SelectedIndex = comboBox.Items.IndexOf(directory);
 				}
 				else
 				{
@@ -1631,17 +1646,21 @@ public sealed partial class ShellUtilities
 
 	public static bool IsComboTextClipped(ComboBox comboBox)
 	{
-		Graphics graphics = comboBox.CreateGraphics();
-		return comboBox.Width < graphics.MeasureString(comboBox.Text, comboBox.Font).Width;
+		using (Graphics graphics = comboBox.CreateGraphics())
+		{
+			return comboBox.Width < graphics.MeasureString(comboBox.Text, comboBox.Font).Width;
+		}
 	}
 
 	public static void ResizeDropDownWidth(ComboBox comboBox)
 	{
-		Graphics graphics = comboBox.CreateGraphics();
 		int width = 0;
-		foreach (string item in comboBox.Items)
+		using (Graphics graphics = comboBox.CreateGraphics())
 		{
-			width = (int)Math.Max((float)width, graphics.MeasureString(item, comboBox.Font).Width);
+			foreach (string item in comboBox.Items)
+			{
+				width = (int)Math.Max((float)width, graphics.MeasureString(item, comboBox.Font).Width);
+			}
 		}
 		// Fixed pixel padding added to the widest item, so the longest entry is not clipped in the
 		// drop-down.
@@ -1651,8 +1670,10 @@ public sealed partial class ShellUtilities
 
 	public static bool IsTextBoxTextClipped(TextBox textBox)
 	{
-		Graphics graphics = textBox.CreateGraphics();
-		return textBox.Width < graphics.MeasureString(textBox.Text, textBox.Font).Width;
+		using (Graphics graphics = textBox.CreateGraphics())
+		{
+			return textBox.Width < graphics.MeasureString(textBox.Text, textBox.Font).Width;
+		}
 	}
 
 	public PluginEntry FindPluginForExtension(string extension)

@@ -1037,6 +1037,7 @@ namespace CLASS_CONTROL
             CutNode = SelectedTreeNode;
             SelectedTreeNode = SelectedTreeNode.TreeView.SelectedNode = SelectedTreeNode.Parent;
             CutNode.Remove();
+            RefreshListItems(true, true, true);
             UpdateMenuStates(SelectedTreeNode);
             IsDirty = true;
         }
@@ -1051,6 +1052,7 @@ namespace CLASS_CONTROL
             CutNode.EnsureVisible();
             SelectedTreeNode = CutNode.TreeView.SelectedNode = CutNode;
             CutNode = null;
+            RefreshListItems(true, true, true);
             UpdateMenuStates(SelectedTreeNode);
             IsDirty = true;
         }
@@ -1225,22 +1227,24 @@ namespace CLASS_CONTROL
             if (node != null)
             {
                 TreeView view = node.TreeView;
-                Graphics g = view.CreateGraphics();
-                Pen pen = new Pen(color, 2f) { DashStyle = DashStyle.Solid };
-                Rectangle rect = node.Bounds;
-                if (DropPosition == 1)
+                using (Graphics g = view.CreateGraphics())
+                using (Pen pen = new Pen(color, 2f) { DashStyle = DashStyle.Solid })
                 {
-                    view.SelectedNode = null;
-                    g.DrawLine(pen, rect.Left, rect.Bottom - 1, rect.Right, rect.Bottom - 1);
-                    return;
+                    Rectangle rect = node.Bounds;
+                    if (DropPosition == 1)
+                    {
+                        view.SelectedNode = null;
+                        g.DrawLine(pen, rect.Left, rect.Bottom - 1, rect.Right, rect.Bottom - 1);
+                        return;
+                    }
+                    if (DropPosition == 2)
+                    {
+                        view.SelectedNode = null;
+                        g.DrawLine(pen, rect.Left, rect.Top + 1, rect.Right, rect.Top + 1);
+                        return;
+                    }
+                    if (select) view.SelectedNode = node;
                 }
-                if (DropPosition == 2)
-                {
-                    view.SelectedNode = null;
-                    g.DrawLine(pen, rect.Left, rect.Top + 1, rect.Right, rect.Top + 1);
-                    return;
-                }
-                if (select) view.SelectedNode = node;
             }
         }
 
@@ -1425,10 +1429,10 @@ namespace CLASS_CONTROL
                 {
                     // 改变节点
                     dstNode2.Remove();
-                    // If removing the source moved the target up by one, the insert index moves up
-                    // too. Example: source at 0, target at 2, drop after the target gives 3, which
-                    // becomes 2 after removal.
-                    if (index_n != DropTargetNode.Index) index_a--;
+                    // If removing the source moved the target up by one, an insert index beside the
+                    // target moves up too. Example: source at 0, target at 2, drop after the target
+                    // gives 3, which becomes 2 after removal. An index into the target is not moved.
+                    if (DropPosition != 0 && index_n != DropTargetNode.Index) index_a--;
                     node.Nodes.Insert(index_a, dstNode2);
 
                     dstNode2.Expand();

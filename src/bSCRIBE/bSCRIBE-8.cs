@@ -609,24 +609,26 @@ namespace bSCRIBE
 			{
 				try
 				{
-					Microsoft.Win32.RegistryKey rkTitle = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension);
+					using (Microsoft.Win32.RegistryKey rkTitle = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension))
+					{
+						// With no registry entry, or an entry with no default value, the fallback is
+						// the extension without its dot followed by a fixed suffix.
+						if (rkTitle == null)
+							return extension.Substring(1) + StringTable.Get(1299181274);
 
-					// With no registry entry, or an entry with no default value, the fallback is
-					// the extension without its dot followed by a fixed suffix.
-					if (rkTitle == null)
-						return extension.Substring(1) + StringTable.Get(1299181274);
+						string sKey;
 
-					string sKey;
+						if ((sKey = (string)rkTitle.GetValue(string.Empty)) == null)
+							return extension.Substring(1) + StringTable.Get(1299181274);
 
-					if ((sKey = (string)rkTitle.GetValue(string.Empty)) == null)
-						return extension.Substring(1) + StringTable.Get(1299181274);
-
-					Microsoft.Win32.RegistryKey rkKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sKey);
-
-					// If the class key is missing, control falls through to the empty result. A
-					// class key with no default value returns null.
-					if (rkKey != null)
-						return (string)rkKey.GetValue(string.Empty);
+						using (Microsoft.Win32.RegistryKey rkKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sKey))
+						{
+							// If the class key is missing, control falls through to the empty result. A
+							// class key with no default value returns null.
+							if (rkKey != null)
+								return (string)rkKey.GetValue(string.Empty);
+						}
+					}
 				}
 				catch
 				{

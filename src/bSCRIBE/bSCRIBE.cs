@@ -152,11 +152,10 @@ namespace bSCRIBE {
 			if(args.Length > 1) {
 				List<string> files = new List<string>();
 				for(int index = 1 ; index < args.Length ; index++) {
-					// Every argument that starts with '-' must have at least two characters,
-					// because the letter after the dash is read unguarded. Switch letters match in
-					// either case, and any text after the letter is the switch's value.
+					// A lone dash is read and ignored, like -A. Switch letters match in either
+					// case, and any text after the letter is the switch's value.
 					if(args[index][0] == '-') {
-						if(args[index][1] == 'A' || args[index][1] == 'a') {
+						if(args[index].Length < 2 || args[index][1] == 'A' || args[index][1] == 'a') {
 
 						} else if(args[index][1] == 'E' || args[index][1] == 'e') {
 							BackupIncrementalCheck.Checked = true;
@@ -426,8 +425,9 @@ namespace bSCRIBE {
 			if(owner != null) { startInfo.ErrorDialog = true; startInfo.ErrorDialogParentHandle = owner.Handle; }
 
 			try {
-				Process process = Process.Start(startInfo);
-				if(wait) { process.WaitForExit(); }
+				using(Process process = Process.Start(startInfo)) {
+					if(wait) { process.WaitForExit(); }
+				}
 			} catch(System.ComponentModel.Win32Exception) {
 				return false;
 			}

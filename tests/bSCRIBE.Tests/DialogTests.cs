@@ -67,6 +67,57 @@ namespace bSCRIBE.Tests
 		}
 
 		[Fact]
+		public void ANodeDroppedIntoALaterSiblingBecomesItsLastChild()
+		{
+			Run(NewFolder(), form =>
+			{
+				object classes = Field(form, "NodeControl");
+				TreeView tree = Control<TreeView>(classes, "treeRule");
+				Func<TreeNode, string, TreeNode> add = (parent, name) =>
+				{
+					SetField(classes, "SelectedTreeNode", parent);
+					Call(classes, "onClickAdd", null, EventArgs.Empty);
+					tree.SelectedNode.Text = name;
+					return tree.SelectedNode;
+				};
+				TreeNode moved = add(TreeRoot(classes), "moved"), target = add(TreeRoot(classes), "target");
+				add(target, "first");
+				add(target, "last");
+				// the drag's state when it is dropped into the target: the dragged node is the selected one
+				SetField(classes, "SelectedTreeNode", moved);
+				SetField(classes, "DropTargetNode", target);
+				SetField(classes, "DropPosition", 0);
+				Call(classes, "onDragDrop", tree, null);
+				Assert.Equal(new[] { "first", "last", "moved" }, target.Nodes.Cast<TreeNode>().Select(node => node.Text));
+			});
+		}
+
+		[Fact]
+		public void ACutCategoryLeavesTheCheckedListUntilItIsPasted()
+		{
+			bool[] listed = null;
+			Run(NewFolder(), form =>
+			{
+				Answer(DialogResult.Cancel, dialog =>
+				{
+					EditCategories(dialog, "moved");
+					object classes = Field(dialog, "classControl");
+					TreeNode node = TreeRoot(classes).Nodes[0];
+					Func<bool> inList = () => Control<ListView>(classes, "splitList").Items.Cast<ListViewItem>().Any(item => item.Tag == node);
+					bool before = inList();
+					SetField(classes, "SelectedTreeNode", node);
+					Call(classes, "onClickCut", null, EventArgs.Empty);
+					bool cut = inList();
+					// the cut selected the root, where the paste puts the node back
+					Call(classes, "onClickPaste", null, EventArgs.Empty);
+					listed = new[] { before, cut, inList() };
+				});
+				Click(form, "ShowClassDialog");
+			});
+			Assert.Equal(new[] { true, false, true }, listed);
+		}
+
+		[Fact]
 		public void AConfirmationAnsweredNoChangesNothing()
 		{
 			Run(NewFolder(), form =>
