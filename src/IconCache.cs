@@ -98,7 +98,7 @@ public sealed class IconCache
 				}
 				else
 				{
-					Icon icon = IconExtractor.ait(path, this.iconSource);
+					Icon icon = IconExtractor.GetIcon(path, this.iconSource);
 					if (icon == null)
 					{
 						return 0;
@@ -128,7 +128,7 @@ public sealed class IconCache
 				{
 					// Extensions are looked up with the bare extension string as key, so one icon
 					// is shared by all files of that type.
-					Icon icon = IconExtractor.ait(path, this.iconSource);
+					Icon icon = IconExtractor.GetIcon(path, this.iconSource);
 					if (icon == null)
 					{
 						return 0;
@@ -190,7 +190,7 @@ public sealed class IconCache
 				{
 					return 0;
 				}
-				Icon icon = IconExtractor.ait(key, this.iconSource);
+				Icon icon = IconExtractor.GetIcon(key, this.iconSource);
 				if (icon == null)
 				{
 					return 0;

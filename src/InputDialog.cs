@@ -4,19 +4,19 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Asks for one line of text (the archive password). The first flag hides the typed characters;
-/// maxLength 0 means no limit. The text entered is in yk after OK. The other three flags and the
+/// maxLength 0 means no limit. The text entered is in EnteredText after OK. The other three flags and the
 /// last argument are taken but not used.
 /// </summary>
 public sealed class InputDialog : Form
 {
-	public string yk;
+	public string EnteredText;
 
 	private TextBox textBox;
 
 	public InputDialog(bool isPassword, string title, string prompt, string text, int maxLength, bool flag2, bool flag3, bool flag4, object tag)
 	{
 		this.Text = title;
-		this.yk = text;
+		this.EnteredText = text;
 		this.FormBorderStyle = FormBorderStyle.FixedDialog;
 		this.MaximizeBox = this.MinimizeBox = false;
 		this.ShowInTaskbar = false;
@@ -69,7 +69,7 @@ public sealed class InputDialog : Form
 		{
 			if (this.DialogResult == DialogResult.OK)
 			{
-				this.yk = this.textBox.Text;
+				this.EnteredText = this.textBox.Text;
 			}
 		};
 	}

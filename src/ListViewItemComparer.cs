@@ -98,7 +98,7 @@ internal sealed partial class ListViewItemComparer : IComparer
 	/// <summary>
 	/// A column header click: the sorted column flips its order, another column is sorted ascending.
 	/// </summary>
-	public void kw(int column)
+	public void ToggleSortColumn(int column)
 	{
 		if (column == this.columnIndex)
 		{

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 /// <summary>
 /// The program's message box: icon, text, detail, caption, up to three buttons (DialogResult.None
 /// leaves a slot empty; each button is named and labelled after its DialogResult) and, in the long
-/// form, a check box whose state is read back in xb. The long form's first two strings and its flag
+/// form, a check box whose state is read back in IsChecked. The long form's first two strings and its flag
 /// are taken but not used.
 /// </summary>
 public sealed class MessageDialog : Form
 {
-	public bool xb;
+	public bool IsChecked;
 
 	private CheckBox checkBox;
 
@@ -30,7 +30,7 @@ public sealed class MessageDialog : Form
 		this.MaximizeBox = this.MinimizeBox = false;
 		this.ShowInTaskbar = false;
 		this.StartPosition = FormStartPosition.CenterParent;
-		this.xb = isChecked;
+		this.IsChecked = isChecked;
 
 		TableLayoutPanel table = new TableLayoutPanel();
 		table.AutoSize = true;
@@ -70,7 +70,7 @@ public sealed class MessageDialog : Form
 			this.checkBox.AutoSize = true;
 			this.checkBox.Text = checkText;
 			this.checkBox.Checked = isChecked;
-			this.checkBox.CheckedChanged += delegate { this.xb = this.checkBox.Checked; };
+			this.checkBox.CheckedChanged += delegate { this.IsChecked = this.checkBox.Checked; };
 			new ToolTip().SetToolTip(this.checkBox, checkTip);
 			table.Controls.Add(this.checkBox, 1, 2);
 		}

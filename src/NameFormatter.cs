@@ -2,11 +2,11 @@ using System;
 
 /// <summary>
 /// Builds the name of the listing file, as previewed in PathLabel and used by the run.
-/// Numbered: ahk(appendExt, name, start, step, ext) gives name + (start * step), then ext when
+/// Numbered: NumberedName(appendExt, name, start, step, ext) gives name + (start * step), then ext when
 /// appendExt is set. start is the position of the listing in the sequence (1 for the first),
 /// step the interval between numbers (IntervalUpDown; below 1 counts as 1): step 1 gives name1,
 /// name2, ...; step 10 gives name10, name20, ...
-/// Dated: ahk(appendExt, number, date, time, pattern, ext) gives the pattern with every token
+/// Dated: DatedName(appendExt, number, date, time, pattern, ext) gives the pattern with every token
 /// replaced, then ext when appendExt is set. Date tokens (DateTokens, NameTokens) take the date
 /// part of date, time tokens (TimeTokens) the time of day of time, number tokens (NumberTokens)
 /// the number padded to 1, 2 or 3 digits. Text that is no token is kept as it is.
@@ -22,12 +22,12 @@ public static class NameFormatter
 	// two-digit year, month name, day name (short forms of the current culture)
 	public static readonly string[] NameTokens = new string[] { "[yy]", "[MMM]", "[ddd]" };
 
-	public static string ahk(bool appendExt, string name, int start, int step, string ext)
+	public static string NumberedName(bool appendExt, string name, int start, int step, string ext)
 	{
 		return name + ((long)start * Math.Max(step, 1)).ToString() + (appendExt ? ext : string.Empty);
 	}
 
-	public static string ahk(bool appendExt, int number, DateTime date, DateTime time, string pattern, string ext)
+	public static string DatedName(bool appendExt, int number, DateTime date, DateTime time, string pattern, string ext)
 	{
 		string text = pattern;
 		// Each token is its format string in brackets, so the bracket keeps [MM] from matching

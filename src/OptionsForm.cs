@@ -69,7 +69,7 @@ public sealed partial class OptionsForm : Form
 	/// Shows trees 1, 3 and 4 with the given codes checked. The lists are kept; only OK (see
 	/// OnFormClosing) writes the edited trees and the checked codes back into them.
 	/// </summary>
-	public void km(string title, bool isEditable, bool canCheck, bool isSingleView, List<ClassControl.ClassNode> nodes1, List<ClassControl.ClassNode> nodes3, List<ClassControl.ClassNode> nodes4, List<ulong> codes, List<ulong> remList)
+	public void ShowTrees(string title, bool isEditable, bool canCheck, bool isSingleView, List<ClassControl.ClassNode> nodes1, List<ClassControl.ClassNode> nodes3, List<ClassControl.ClassNode> nodes4, List<ulong> codes, List<ulong> remList)
 	{
 		this.Text = title;
 		this.showClasses = isEditable;

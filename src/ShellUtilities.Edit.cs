@@ -7,7 +7,7 @@ public sealed partial class ShellUtilities
 	{
 		// Ends the edit once: Enter or a focus loss commits the text, Escape cancels it. Only a
 		// commit raises editHandler.
-		private void ux(object sender, EventArgs e)
+		private void EndEdit(object sender, EventArgs e)
 		{
 			if (this.editFinished)
 			{

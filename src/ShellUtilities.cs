@@ -55,9 +55,9 @@ public sealed partial class ShellUtilities
 	{
 		// Index -16 is the window style slot; flag 128 is ORed into it so the existing style bits
 		// are kept.
-		uint style = COMMON_LIB.Win32.che(treeView.Handle, -16);
+		uint style = COMMON_LIB.Win32.GetWindowLong(treeView.Handle, -16);
 		style |= 128u;
-		COMMON_LIB.Win32.che(treeView.Handle, -16, style);
+		COMMON_LIB.Win32.SetWindowLong(treeView.Handle, -16, style);
 		treeView.ShowNodeToolTips = false;
 	}
 
@@ -737,7 +737,7 @@ public sealed partial class ShellUtilities
 										{
 											if (dialog.ShowDialog() == DialogResult.OK)
 											{
-												password = dialog.yk;
+												password = dialog.EnteredText;
 											}
 										}
 										entry.ExtractWithPassword(stream, password);
@@ -1000,7 +1000,7 @@ public sealed partial class ShellUtilities
 					}
 					else if (susie != null)
 					{
-						Bitmap bitmap = susie.cjy(plugin.Plugin, path);
+						Bitmap bitmap = susie.LoadBitmap(plugin.Plugin, path);
 						image = bitmap;
 						if (bitmap == null)
 						{
@@ -1049,7 +1049,7 @@ public sealed partial class ShellUtilities
 							}
 							else if (susie != null)
 							{
-								Bitmap bitmap = susie.cjy(plugin.Plugin, stream);
+								Bitmap bitmap = susie.LoadBitmap(plugin.Plugin, stream);
 								image = bitmap;
 								if (bitmap == null)
 								{
@@ -1373,12 +1373,12 @@ public sealed partial class ShellUtilities
 			using (ShellArchiver archiver = new ShellArchiver(path))
 			{
 				// Reuses an output already on disk, so extraction runs only when it is missing.
-				if (File.Exists(archiver.tu()))
+				if (File.Exists(archiver.GetTarget()))
 				{
-					return archiver.tu();
+					return archiver.GetTarget();
 				}
-				archiver.tt(path, IntPtr.Zero, ExtractFlags.All, option);
-				return archiver.tu();
+				archiver.Resolve(path, IntPtr.Zero, ExtractFlags.All, option);
+				return archiver.GetTarget();
 			}
 		}
 		catch
@@ -1393,10 +1393,10 @@ public sealed partial class ShellUtilities
 		{
 			using (ShellArchiver archiver = new ShellArchiver())
 			{
-				archiver.tt(archivePath);
-				archiver.tt(ExtractOption.Overwrite);
-				archiver.tu(Path.GetDirectoryName(archivePath));
-				archiver.tx(destination);
+				archiver.SetTarget(archivePath);
+				archiver.SetOption(ExtractOption.Overwrite);
+				archiver.SetWorkingFolder(Path.GetDirectoryName(archivePath));
+				archiver.Save(destination);
 				return true;
 			}
 		}
@@ -1760,22 +1760,7 @@ public sealed partial class ShellUtilities
 			File.WriteAllText(path, text.ToString(), new UTF8Encoding(false));
 		}
 
-		public void ut(string path)
-		{
-			Save(path);
-		}
-
 		public void Clear()
-		{
-			Items.Clear();
-		}
-
-		public void ur()
-		{
-			Items.Clear();
-		}
-
-		public void setParameter()
 		{
 			Items.Clear();
 		}
@@ -1877,10 +1862,10 @@ public sealed partial class ShellUtilities
 			this.Left = left;
 			this.Top = top;
 			this.Text = value;
-			this.LostFocus += new EventHandler(ux);
+			this.LostFocus += new EventHandler(EndEdit);
 			this.ImeMode = ImeMode.NoControl;
 			this.Multiline = false;
-			this.KeyDown += new KeyEventHandler(ux);
+			this.KeyDown += new KeyEventHandler(EndEdit);
 			this.Focus();
 		}
 
@@ -1908,7 +1893,7 @@ public sealed partial class ShellUtilities
 			this.owner = owner;
 		}
 
-		public static DialogResult vb(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		public static DialogResult ShowMessage(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			return MessageBox.Show(owner, text, caption, buttons, icon);
 		}

@@ -1,7 +1,7 @@
 // Stand-in for ShellArchiver, the program's wrapper of the Windows shell-link COM object
-// (IShellLink/IPersistFile): open a shortcut and resolve its target (tt with flags), or set a
-// target, show option and working folder and save a shortcut (tx). There is no COM here: nothing
-// is resolved, so tu() gives an empty target, and tx writes nothing.
+// (IShellLink/IPersistFile): open a shortcut and resolve its target (Resolve), or set a
+// target, show option and working folder and save a shortcut (Save). There is no COM here: nothing
+// is resolved, so GetTarget() gives an empty target, and Save writes nothing.
 using System;
 
 public enum ExtractFlags
@@ -29,32 +29,32 @@ public sealed class ShellArchiver : IDisposable
 	}
 
 	// Resolves the shortcut: no shell here, the target stays as it is.
-	public void tt(string path, IntPtr owner, ExtractFlags flags, int timeout)
+	public void Resolve(string path, IntPtr owner, ExtractFlags flags, int timeout)
 	{
 	}
 
-	public void tt(string targetPath)
+	public void SetTarget(string targetPath)
 	{
 		this.target = targetPath;
 	}
 
-	public void tt(ExtractOption option)
+	public void SetOption(ExtractOption option)
 	{
 		this.option = option;
 	}
 
-	public string tu()
+	public string GetTarget()
 	{
 		return this.target;
 	}
 
-	public void tu(string workingFolder)
+	public void SetWorkingFolder(string workingFolder)
 	{
 		this.folder = workingFolder;
 	}
 
 	// Saves the shortcut: no shell here, nothing is written.
-	public void tx(string path)
+	public void Save(string path)
 	{
 	}
 

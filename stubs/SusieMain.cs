@@ -1,5 +1,5 @@
 // Stand-in for SUSIE_CONTOL, the program's host of Susie image plug-ins (native Windows DLLs).
-// No plug-in is loaded: SusieMain.cjy decodes with System.Drawing and returns null when it cannot.
+// No plug-in is loaded: SusieMain.LoadBitmap decodes with System.Drawing and returns null when it cannot.
 using System.Drawing;
 using System.IO;
 
@@ -11,13 +11,13 @@ namespace SUSIE_CONTOL
 
 	public sealed class SusieMain
 	{
-		public Bitmap cjy(SusiePlugin plugin, string path)
+		public Bitmap LoadBitmap(SusiePlugin plugin, string path)
 		{
 			try
 			{
 				using (FileStream stream = File.OpenRead(path))
 				{
-					return cjy(plugin, stream);
+					return LoadBitmap(plugin, stream);
 				}
 			}
 			catch
@@ -26,7 +26,7 @@ namespace SUSIE_CONTOL
 			}
 		}
 
-		public Bitmap cjy(SusiePlugin plugin, Stream stream)
+		public Bitmap LoadBitmap(SusiePlugin plugin, Stream stream)
 		{
 			try
 			{

@@ -1,7 +1,7 @@
 // Stand-in for the program's COMMON_LIB helper library (not available): only the members the
-// callers use. Win32.che gets/sets a window's style word through user32 GetWindowLong/SetWindowLong;
+// callers use. Win32.GetWindowLong/SetWindowLong get/set a window's style word through user32;
 // under Mono (no user32) the call fails, so get returns 0 and set does nothing.
-// IconExtractor.ait returns a file's icon: Icon.ExtractAssociatedIcon for an existing file, else a
+// IconExtractor.GetIcon returns a file's icon: Icon.ExtractAssociatedIcon for an existing file, else a
 // SystemIcons default.
 using System;
 using System.Drawing;
@@ -13,16 +13,16 @@ namespace COMMON_LIB
 	public static class Win32
 	{
 		[DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-		private static extern int GetWindowLong(IntPtr hWnd, int index);
+		private static extern int NativeGetWindowLong(IntPtr hWnd, int index);
 
 		[DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-		private static extern int SetWindowLong(IntPtr hWnd, int index, int value);
+		private static extern int NativeSetWindowLong(IntPtr hWnd, int index, int value);
 
-		public static uint che(IntPtr handle, int index)
+		public static uint GetWindowLong(IntPtr handle, int index)
 		{
 			try
 			{
-				return (uint)GetWindowLong(handle, index);
+				return (uint)NativeGetWindowLong(handle, index);
 			}
 			catch
 			{
@@ -30,11 +30,11 @@ namespace COMMON_LIB
 			}
 		}
 
-		public static void che(IntPtr handle, int index, uint value)
+		public static void SetWindowLong(IntPtr handle, int index, uint value)
 		{
 			try
 			{
-				SetWindowLong(handle, index, (int)value);
+				NativeSetWindowLong(handle, index, (int)value);
 			}
 			catch
 			{
@@ -44,7 +44,7 @@ namespace COMMON_LIB
 
 	public static class IconExtractor
 	{
-		public static Icon ait(string path, IconSource source)
+		public static Icon GetIcon(string path, IconSource source)
 		{
 			Icon icon = null;
 			try

@@ -1009,7 +1009,7 @@ namespace CLASS_CONTROL
 
         private void onClickRule(object sender, EventArgs e)
         {
-            if (SelectedTreeNode != null && ShellUtilities.WindowOwner.vb(this, StringTable.ana(1299142002), StringTable.ana(1299141925), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            if (SelectedTreeNode != null && ShellUtilities.WindowOwner.ShowMessage(this, StringTable.ana(1299142002), StringTable.ana(1299141925), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 RefreshListItems(false, false, false);
                 IsDirty = true;
@@ -1018,7 +1018,7 @@ namespace CLASS_CONTROL
 
         private void onClickLink(object sender, EventArgs e)
         {
-            if (SelectedTreeNode != null && ShellUtilities.WindowOwner.vb(this, SelectedTreeNode.TreeView.Nodes[0].Text + StringTable.ana(1299141942), StringTable.ana(1299142139), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            if (SelectedTreeNode != null && ShellUtilities.WindowOwner.ShowMessage(this, SelectedTreeNode.TreeView.Nodes[0].Text + StringTable.ana(1299141942), StringTable.ana(1299142139), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 // Keeps the checked items of the other trees and clears every check in the tree
                 // holding the selected node.
@@ -1097,7 +1097,7 @@ namespace CLASS_CONTROL
             TreeNode tn = SelectedTreeNode;
             if (tn != null)
             {
-                bool isOK = ShellUtilities.WindowOwner.vb(this, tn.Text + StringTable.ana(1299141702), StringTable.ana(1299141749), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+                bool isOK = ShellUtilities.WindowOwner.ShowMessage(this, tn.Text + StringTable.ana(1299141702), StringTable.ana(1299141749), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
 
                 if (isOK)
                 {
@@ -1130,7 +1130,7 @@ namespace CLASS_CONTROL
             }
             else
             {
-                ShellUtilities.WindowOwner.vb(this, StringTable.ana(1299141677), StringTable.ana(1299141660), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShellUtilities.WindowOwner.ShowMessage(this, StringTable.ana(1299141677), StringTable.ana(1299141660), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -107,9 +107,9 @@ namespace bSCRIBE {
 
 		private string ListingName(int number) {
 			if(MoveRadio.Checked) {
-				return NameFormatter.ahk(true, PathTextBox.Text, number, (int)IntervalUpDown.Value, StringTable.sHT[29]);
+				return NameFormatter.NumberedName(true, PathTextBox.Text, number, (int)IntervalUpDown.Value, StringTable.sHT[29]);
 			}
-			return NameFormatter.ahk(true, number, DateTime.Now, DateTime.Now, PathCombo.Text, StringTable.sHT[29]).Replace(StringTable.sHT[1], string.Empty);
+			return NameFormatter.DatedName(true, number, DateTime.Now, DateTime.Now, PathCombo.Text, StringTable.sHT[29]).Replace(StringTable.sHT[1], string.Empty);
 		}
 
 		/// <summary>The five list columns as AddRootItem fills them: name, size, type, date, full path.</summary>

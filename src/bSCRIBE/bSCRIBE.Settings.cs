@@ -136,8 +136,8 @@ namespace bSCRIBE
 
 		public void SaveSettings(ShellUtilities.NamedItemBag cmFile, bool complete)
 		{
-			// The call with no arguments comes before any value is written.
-			cmFile.setParameter();
+			// The store is emptied before any value is written.
+			cmFile.Clear();
 
 			cmFile.setParameter(StringTable.Get(1299175270), VersionMajor.ToString());
 

@@ -159,7 +159,7 @@ namespace bSCRIBE.Tests
 				InputDialog input = new InputDialog(true, "title", "prompt", string.Empty, 0, true, true, false, null);
 				Answer(DialogResult.OK, dialog => dialog.Controls.Find("text", true).OfType<TextBox>().Single().Text = "secret");
 				Assert.Equal(DialogResult.OK, input.ShowDialog(form));
-				Assert.Equal("secret", input.yk);
+				Assert.Equal("secret", input.EnteredText);
 			});
 		}
 	}

@@ -84,7 +84,7 @@ namespace bSCRIBE.Tests
 				// as SaveAlternateDocumentAs does once its dialog is answered
 				ShellUtilities.NamedItemBag bag = new ShellUtilities.NamedItemBag();
 				Call(form, "SaveSettings", bag, true);
-				bag.ut(project);
+				bag.Save(project);
 			});
 			Run(NewFolder(), form =>
 			{
