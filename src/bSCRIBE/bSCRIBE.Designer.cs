@@ -11,7 +11,7 @@ namespace bSCRIBE
 		private System.Windows.Forms.FlowLayoutPanel BottomPanel;
 		private System.Windows.Forms.Button SaveButton;
 		private System.Windows.Forms.Button OpenButton;
-		private System.Windows.Forms.Button RegisterButton;
+		private System.Windows.Forms.Button MenuButton;
 		private System.Windows.Forms.Button CloseButton;
 		private System.Windows.Forms.Label StatusLabel;
 		private System.Windows.Forms.Label CountLabel;
@@ -25,7 +25,7 @@ namespace bSCRIBE
 		private System.Windows.Forms.ColumnHeader DateColumn;
 		private System.Windows.Forms.ColumnHeader PathColumn;
 		private System.Windows.Forms.FlowLayoutPanel FilesBar;
-		private System.Windows.Forms.Button ResetButton;
+		private System.Windows.Forms.Button RemoveButton;
 		private System.Windows.Forms.Label RepairLabel;
 		private System.Windows.Forms.TabPage ClassPage;
 		private CLASS_CONTROL.ClassControl NodeControl;
@@ -39,14 +39,14 @@ namespace bSCRIBE
 		private System.Windows.Forms.CheckedListBox ConfirmList;
 		private System.Windows.Forms.CheckBox FilterEnabledCheck;
 		private System.Windows.Forms.ComboBox FilterCombo;
-		private System.Windows.Forms.FlowLayoutPanel SortRow;
-		private System.Windows.Forms.ComboBox SortCombo;
-		private System.Windows.Forms.Button UninstallButton;
-		private System.Windows.Forms.Button RepairButton;
-		private System.Windows.Forms.FlowLayoutPanel ProfileRow;
-		private System.Windows.Forms.ComboBox ProfileCombo;
-		private System.Windows.Forms.Button UpdateButton;
-		private System.Windows.Forms.Button InstallButton;
+		private System.Windows.Forms.FlowLayoutPanel SkippedFilesRow;
+		private System.Windows.Forms.ComboBox SkippedFilesCombo;
+		private System.Windows.Forms.Button AddSkippedFileButton;
+		private System.Windows.Forms.Button RemoveSkippedFileButton;
+		private System.Windows.Forms.FlowLayoutPanel SkippedFoldersRow;
+		private System.Windows.Forms.ComboBox SkippedFoldersCombo;
+		private System.Windows.Forms.Button AddSkippedFolderButton;
+		private System.Windows.Forms.Button RemoveSkippedFolderButton;
 		private System.Windows.Forms.CheckBox SizeEnabledCheck;
 		private System.Windows.Forms.FlowLayoutPanel OffsetRow;
 		private System.Windows.Forms.CheckBox ConfirmCheck;
@@ -141,9 +141,9 @@ namespace bSCRIBE
 		private System.Windows.Forms.CheckBox AdvancedCheck;
 		private System.Windows.Forms.CheckBox BackupPriorityCheck;
 		private System.Windows.Forms.CheckBox BackupDifferentialCheck;
-		private System.Windows.Forms.CheckBox SelectedOnlyCheck;
+		private System.Windows.Forms.CheckBox SaveWindowPositionCheck;
 		private System.Windows.Forms.CheckBox MinimizeToTrayCheck;
-		private System.Windows.Forms.CheckBox HistoryEnabledCheck;
+		private System.Windows.Forms.CheckBox AutoUpdateCheck;
 		private System.Windows.Forms.CheckBox BackupEncryptCheck;
 		private System.Windows.Forms.CheckBox BackupSilentCheck;
 		private System.Windows.Forms.Button HistoryRunButton;
@@ -185,8 +185,8 @@ namespace bSCRIBE
 		private System.Windows.Forms.ContextMenuStrip HistoryContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem PathListMenu;
 		private System.Windows.Forms.ToolStripMenuItem FilterListMenu;
-		private System.Windows.Forms.ToolStripMenuItem PrefixListMenu;
-		private System.Windows.Forms.ToolStripMenuItem SuffixListMenu;
+		private System.Windows.Forms.ToolStripMenuItem SkippedFilesListMenu;
+		private System.Windows.Forms.ToolStripMenuItem SkippedFoldersListMenu;
 		private System.Windows.Forms.ContextMenuStrip TrayContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem OpenSettingsMenu;
 		private System.Windows.Forms.ToolStripMenuItem SaveSettingsMenu;
@@ -250,7 +250,7 @@ namespace bSCRIBE
 			this.BottomPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.SaveButton = new System.Windows.Forms.Button();
 			this.OpenButton = new System.Windows.Forms.Button();
-			this.RegisterButton = new System.Windows.Forms.Button();
+			this.MenuButton = new System.Windows.Forms.Button();
 			this.CloseButton = new System.Windows.Forms.Button();
 			this.StatusLabel = new System.Windows.Forms.Label();
 			this.CountLabel = new System.Windows.Forms.Label();
@@ -264,7 +264,7 @@ namespace bSCRIBE
 			this.DateColumn = new System.Windows.Forms.ColumnHeader();
 			this.PathColumn = new System.Windows.Forms.ColumnHeader();
 			this.FilesBar = new System.Windows.Forms.FlowLayoutPanel();
-			this.ResetButton = new System.Windows.Forms.Button();
+			this.RemoveButton = new System.Windows.Forms.Button();
 			this.RepairLabel = new System.Windows.Forms.Label();
 			this.ClassPage = new System.Windows.Forms.TabPage();
 			this.NodeControl = new CLASS_CONTROL.ClassControl();
@@ -278,14 +278,14 @@ namespace bSCRIBE
 			this.ConfirmList = new System.Windows.Forms.CheckedListBox();
 			this.FilterEnabledCheck = new System.Windows.Forms.CheckBox();
 			this.FilterCombo = new System.Windows.Forms.ComboBox();
-			this.SortRow = new System.Windows.Forms.FlowLayoutPanel();
-			this.SortCombo = new System.Windows.Forms.ComboBox();
-			this.UninstallButton = new System.Windows.Forms.Button();
-			this.RepairButton = new System.Windows.Forms.Button();
-			this.ProfileRow = new System.Windows.Forms.FlowLayoutPanel();
-			this.ProfileCombo = new System.Windows.Forms.ComboBox();
-			this.UpdateButton = new System.Windows.Forms.Button();
-			this.InstallButton = new System.Windows.Forms.Button();
+			this.SkippedFilesRow = new System.Windows.Forms.FlowLayoutPanel();
+			this.SkippedFilesCombo = new System.Windows.Forms.ComboBox();
+			this.AddSkippedFileButton = new System.Windows.Forms.Button();
+			this.RemoveSkippedFileButton = new System.Windows.Forms.Button();
+			this.SkippedFoldersRow = new System.Windows.Forms.FlowLayoutPanel();
+			this.SkippedFoldersCombo = new System.Windows.Forms.ComboBox();
+			this.AddSkippedFolderButton = new System.Windows.Forms.Button();
+			this.RemoveSkippedFolderButton = new System.Windows.Forms.Button();
 			this.SizeEnabledCheck = new System.Windows.Forms.CheckBox();
 			this.OffsetRow = new System.Windows.Forms.FlowLayoutPanel();
 			this.ConfirmCheck = new System.Windows.Forms.CheckBox();
@@ -380,9 +380,9 @@ namespace bSCRIBE
 			this.AdvancedCheck = new System.Windows.Forms.CheckBox();
 			this.BackupPriorityCheck = new System.Windows.Forms.CheckBox();
 			this.BackupDifferentialCheck = new System.Windows.Forms.CheckBox();
-			this.SelectedOnlyCheck = new System.Windows.Forms.CheckBox();
+			this.SaveWindowPositionCheck = new System.Windows.Forms.CheckBox();
 			this.MinimizeToTrayCheck = new System.Windows.Forms.CheckBox();
-			this.HistoryEnabledCheck = new System.Windows.Forms.CheckBox();
+			this.AutoUpdateCheck = new System.Windows.Forms.CheckBox();
 			this.BackupEncryptCheck = new System.Windows.Forms.CheckBox();
 			this.BackupSilentCheck = new System.Windows.Forms.CheckBox();
 			this.HistoryRunButton = new System.Windows.Forms.Button();
@@ -424,8 +424,8 @@ namespace bSCRIBE
 			this.HistoryContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.PathListMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.FilterListMenu = new System.Windows.Forms.ToolStripMenuItem();
-			this.PrefixListMenu = new System.Windows.Forms.ToolStripMenuItem();
-			this.SuffixListMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.SkippedFilesListMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.SkippedFoldersListMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.TrayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.OpenSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.SaveSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -476,8 +476,8 @@ namespace bSCRIBE
 			this.ClassPage.SuspendLayout();
 			this.FilterPage.SuspendLayout();
 			this.FilterFlow.SuspendLayout();
-			this.SortRow.SuspendLayout();
-			this.ProfileRow.SuspendLayout();
+			this.SkippedFilesRow.SuspendLayout();
+			this.SkippedFoldersRow.SuspendLayout();
 			this.OffsetRow.SuspendLayout();
 			this.LimitRow.SuspendLayout();
 			this.FromRow.SuspendLayout();
@@ -553,7 +553,7 @@ namespace bSCRIBE
 			// BottomPanel
 			this.BottomPanel.Controls.Add(this.SaveButton);
 			this.BottomPanel.Controls.Add(this.OpenButton);
-			this.BottomPanel.Controls.Add(this.RegisterButton);
+			this.BottomPanel.Controls.Add(this.MenuButton);
 			this.BottomPanel.Controls.Add(this.CloseButton);
 			this.BottomPanel.Controls.Add(this.StatusLabel);
 			this.BottomPanel.Controls.Add(this.CountLabel);
@@ -577,12 +577,12 @@ namespace bSCRIBE
 			this.OpenButton.UseVisualStyleBackColor = true;
 			this.OpenButton.Name = "OpenButton";
 			this.OpenButton.Click += new System.EventHandler(this.OpenFiles);
-			// RegisterButton
-			this.RegisterButton.AutoSize = true;
-			this.RegisterButton.Text = "Menu";
-			this.RegisterButton.UseVisualStyleBackColor = true;
-			this.RegisterButton.Name = "RegisterButton";
-			this.RegisterButton.Click += new System.EventHandler(this.ShowToolsMenu);
+			// MenuButton
+			this.MenuButton.AutoSize = true;
+			this.MenuButton.Text = "Menu";
+			this.MenuButton.UseVisualStyleBackColor = true;
+			this.MenuButton.Name = "MenuButton";
+			this.MenuButton.Click += new System.EventHandler(this.ShowToolsMenu);
 			// CloseButton
 			this.CloseButton.AutoSize = true;
 			this.CloseButton.Text = "Exit";
@@ -648,20 +648,20 @@ namespace bSCRIBE
 			this.PathColumn.Text = "Path";
 			this.PathColumn.Width = 300;
 			// FilesBar
-			this.FilesBar.Controls.Add(this.ResetButton);
+			this.FilesBar.Controls.Add(this.RemoveButton);
 			this.FilesBar.Controls.Add(this.RepairLabel);
 			this.FilesBar.AutoSize = true;
 			this.FilesBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.FilesBar.Dock = System.Windows.Forms.DockStyle.Top;
 			this.FilesBar.WrapContents = false;
 			this.FilesBar.Name = "FilesBar";
-			// ResetButton
-			this.ResetButton.AutoSize = true;
-			this.ResetButton.Text = "Remove";
-			this.ResetButton.UseVisualStyleBackColor = true;
-			this.ResetButton.Enabled = false;
-			this.ResetButton.Name = "ResetButton";
-			this.ResetButton.Click += new System.EventHandler(this.RemoveSelectedItems);
+			// RemoveButton
+			this.RemoveButton.AutoSize = true;
+			this.RemoveButton.Text = "Remove";
+			this.RemoveButton.UseVisualStyleBackColor = true;
+			this.RemoveButton.Enabled = false;
+			this.RemoveButton.Name = "RemoveButton";
+			this.RemoveButton.Click += new System.EventHandler(this.RemoveSelectedItems);
 			// RepairLabel
 			this.RepairLabel.AutoSize = true;
 			this.RepairLabel.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
@@ -689,8 +689,8 @@ namespace bSCRIBE
 			this.FilterFlow.Controls.Add(this.ConfirmList);
 			this.FilterFlow.Controls.Add(this.FilterEnabledCheck);
 			this.FilterFlow.Controls.Add(this.FilterCombo);
-			this.FilterFlow.Controls.Add(this.SortRow);
-			this.FilterFlow.Controls.Add(this.ProfileRow);
+			this.FilterFlow.Controls.Add(this.SkippedFilesRow);
+			this.FilterFlow.Controls.Add(this.SkippedFoldersRow);
 			this.FilterFlow.Controls.Add(this.SizeEnabledCheck);
 			this.FilterFlow.Controls.Add(this.OffsetRow);
 			this.FilterFlow.Controls.Add(this.LimitRow);
@@ -748,66 +748,66 @@ namespace bSCRIBE
 			this.FilterCombo.FormattingEnabled = true;
 			this.FilterCombo.Size = new System.Drawing.Size(250, 21);
 			this.FilterCombo.Name = "FilterCombo";
-			// SortRow
-			this.SortRow.Controls.Add(this.SortCombo);
-			this.SortRow.Controls.Add(this.UninstallButton);
-			this.SortRow.Controls.Add(this.RepairButton);
-			this.SortRow.AutoSize = true;
-			this.SortRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.SortRow.WrapContents = false;
-			this.SortRow.Name = "SortRow";
-			// SortCombo
-			this.SortCombo.FormattingEnabled = true;
-			this.SortCombo.Size = new System.Drawing.Size(200, 21);
-			this.SortCombo.AllowDrop = true;
-			this.SortCombo.Name = "SortCombo";
-			this.SortCombo.TextChanged += new System.EventHandler(this.UpdatePrefixButtons);
-			this.SortCombo.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowFileNameDrop);
-			this.SortCombo.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropPrefixFiles);
-			// UninstallButton
-			this.UninstallButton.AutoSize = true;
-			this.UninstallButton.Text = "Add";
-			this.UninstallButton.UseVisualStyleBackColor = true;
-			this.UninstallButton.Enabled = false;
-			this.UninstallButton.Name = "UninstallButton";
-			this.UninstallButton.Click += new System.EventHandler(this.InsertPrefixEntry);
-			// RepairButton
-			this.RepairButton.AutoSize = true;
-			this.RepairButton.Text = "Remove";
-			this.RepairButton.UseVisualStyleBackColor = true;
-			this.RepairButton.Enabled = false;
-			this.RepairButton.Name = "RepairButton";
-			this.RepairButton.Click += new System.EventHandler(this.RemovePrefixEntry);
-			// ProfileRow
-			this.ProfileRow.Controls.Add(this.ProfileCombo);
-			this.ProfileRow.Controls.Add(this.UpdateButton);
-			this.ProfileRow.Controls.Add(this.InstallButton);
-			this.ProfileRow.AutoSize = true;
-			this.ProfileRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.ProfileRow.WrapContents = false;
-			this.ProfileRow.Name = "ProfileRow";
-			// ProfileCombo
-			this.ProfileCombo.FormattingEnabled = true;
-			this.ProfileCombo.Size = new System.Drawing.Size(200, 21);
-			this.ProfileCombo.AllowDrop = true;
-			this.ProfileCombo.Name = "ProfileCombo";
-			this.ProfileCombo.TextChanged += new System.EventHandler(this.UpdateSuffixButtons);
-			this.ProfileCombo.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowFolderDrop);
-			this.ProfileCombo.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropSuffixFolders);
-			// UpdateButton
-			this.UpdateButton.AutoSize = true;
-			this.UpdateButton.Text = "Add";
-			this.UpdateButton.UseVisualStyleBackColor = true;
-			this.UpdateButton.Enabled = false;
-			this.UpdateButton.Name = "UpdateButton";
-			this.UpdateButton.Click += new System.EventHandler(this.InsertSuffixEntry);
-			// InstallButton
-			this.InstallButton.AutoSize = true;
-			this.InstallButton.Text = "Remove";
-			this.InstallButton.UseVisualStyleBackColor = true;
-			this.InstallButton.Enabled = false;
-			this.InstallButton.Name = "InstallButton";
-			this.InstallButton.Click += new System.EventHandler(this.RemoveSuffixEntry);
+			// SkippedFilesRow
+			this.SkippedFilesRow.Controls.Add(this.SkippedFilesCombo);
+			this.SkippedFilesRow.Controls.Add(this.AddSkippedFileButton);
+			this.SkippedFilesRow.Controls.Add(this.RemoveSkippedFileButton);
+			this.SkippedFilesRow.AutoSize = true;
+			this.SkippedFilesRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.SkippedFilesRow.WrapContents = false;
+			this.SkippedFilesRow.Name = "SkippedFilesRow";
+			// SkippedFilesCombo
+			this.SkippedFilesCombo.FormattingEnabled = true;
+			this.SkippedFilesCombo.Size = new System.Drawing.Size(200, 21);
+			this.SkippedFilesCombo.AllowDrop = true;
+			this.SkippedFilesCombo.Name = "SkippedFilesCombo";
+			this.SkippedFilesCombo.TextChanged += new System.EventHandler(this.UpdateSkippedFileButtons);
+			this.SkippedFilesCombo.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowFileNameDrop);
+			this.SkippedFilesCombo.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropSkippedFiles);
+			// AddSkippedFileButton
+			this.AddSkippedFileButton.AutoSize = true;
+			this.AddSkippedFileButton.Text = "Add";
+			this.AddSkippedFileButton.UseVisualStyleBackColor = true;
+			this.AddSkippedFileButton.Enabled = false;
+			this.AddSkippedFileButton.Name = "AddSkippedFileButton";
+			this.AddSkippedFileButton.Click += new System.EventHandler(this.AddSkippedFile);
+			// RemoveSkippedFileButton
+			this.RemoveSkippedFileButton.AutoSize = true;
+			this.RemoveSkippedFileButton.Text = "Remove";
+			this.RemoveSkippedFileButton.UseVisualStyleBackColor = true;
+			this.RemoveSkippedFileButton.Enabled = false;
+			this.RemoveSkippedFileButton.Name = "RemoveSkippedFileButton";
+			this.RemoveSkippedFileButton.Click += new System.EventHandler(this.RemoveSkippedFile);
+			// SkippedFoldersRow
+			this.SkippedFoldersRow.Controls.Add(this.SkippedFoldersCombo);
+			this.SkippedFoldersRow.Controls.Add(this.AddSkippedFolderButton);
+			this.SkippedFoldersRow.Controls.Add(this.RemoveSkippedFolderButton);
+			this.SkippedFoldersRow.AutoSize = true;
+			this.SkippedFoldersRow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.SkippedFoldersRow.WrapContents = false;
+			this.SkippedFoldersRow.Name = "SkippedFoldersRow";
+			// SkippedFoldersCombo
+			this.SkippedFoldersCombo.FormattingEnabled = true;
+			this.SkippedFoldersCombo.Size = new System.Drawing.Size(200, 21);
+			this.SkippedFoldersCombo.AllowDrop = true;
+			this.SkippedFoldersCombo.Name = "SkippedFoldersCombo";
+			this.SkippedFoldersCombo.TextChanged += new System.EventHandler(this.UpdateSkippedFolderButtons);
+			this.SkippedFoldersCombo.DragEnter += new System.Windows.Forms.DragEventHandler(this.AllowFolderDrop);
+			this.SkippedFoldersCombo.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleDropSkippedFolders);
+			// AddSkippedFolderButton
+			this.AddSkippedFolderButton.AutoSize = true;
+			this.AddSkippedFolderButton.Text = "Add";
+			this.AddSkippedFolderButton.UseVisualStyleBackColor = true;
+			this.AddSkippedFolderButton.Enabled = false;
+			this.AddSkippedFolderButton.Name = "AddSkippedFolderButton";
+			this.AddSkippedFolderButton.Click += new System.EventHandler(this.AddSkippedFolder);
+			// RemoveSkippedFolderButton
+			this.RemoveSkippedFolderButton.AutoSize = true;
+			this.RemoveSkippedFolderButton.Text = "Remove";
+			this.RemoveSkippedFolderButton.UseVisualStyleBackColor = true;
+			this.RemoveSkippedFolderButton.Enabled = false;
+			this.RemoveSkippedFolderButton.Name = "RemoveSkippedFolderButton";
+			this.RemoveSkippedFolderButton.Click += new System.EventHandler(this.RemoveSkippedFolder);
 			// SizeEnabledCheck
 			this.SizeEnabledCheck.AutoSize = true;
 			this.SizeEnabledCheck.Text = "SizeEnabledCheck";
@@ -1374,9 +1374,9 @@ namespace bSCRIBE
 			this.AdvancedGroupFlow.Controls.Add(this.AdvancedCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.BackupPriorityCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.BackupDifferentialCheck);
-			this.AdvancedGroupFlow.Controls.Add(this.SelectedOnlyCheck);
+			this.AdvancedGroupFlow.Controls.Add(this.SaveWindowPositionCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.MinimizeToTrayCheck);
-			this.AdvancedGroupFlow.Controls.Add(this.HistoryEnabledCheck);
+			this.AdvancedGroupFlow.Controls.Add(this.AutoUpdateCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.BackupEncryptCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.BackupSilentCheck);
 			this.AdvancedGroupFlow.Controls.Add(this.HistoryRunButton);
@@ -1403,21 +1403,21 @@ namespace bSCRIBE
 			this.BackupDifferentialCheck.Text = "BackupDifferentialCheck";
 			this.BackupDifferentialCheck.UseVisualStyleBackColor = true;
 			this.BackupDifferentialCheck.Name = "BackupDifferentialCheck";
-			// SelectedOnlyCheck
-			this.SelectedOnlyCheck.AutoSize = true;
-			this.SelectedOnlyCheck.Text = "SelectedOnlyCheck";
-			this.SelectedOnlyCheck.UseVisualStyleBackColor = true;
-			this.SelectedOnlyCheck.Name = "SelectedOnlyCheck";
+			// SaveWindowPositionCheck
+			this.SaveWindowPositionCheck.AutoSize = true;
+			this.SaveWindowPositionCheck.Text = "SelectedOnlyCheck";
+			this.SaveWindowPositionCheck.UseVisualStyleBackColor = true;
+			this.SaveWindowPositionCheck.Name = "SaveWindowPositionCheck";
 			// MinimizeToTrayCheck
 			this.MinimizeToTrayCheck.AutoSize = true;
 			this.MinimizeToTrayCheck.Text = "MinimizeToTrayCheck";
 			this.MinimizeToTrayCheck.UseVisualStyleBackColor = true;
 			this.MinimizeToTrayCheck.Name = "MinimizeToTrayCheck";
-			// HistoryEnabledCheck
-			this.HistoryEnabledCheck.AutoSize = true;
-			this.HistoryEnabledCheck.Text = "HistoryEnabledCheck";
-			this.HistoryEnabledCheck.UseVisualStyleBackColor = true;
-			this.HistoryEnabledCheck.Name = "HistoryEnabledCheck";
+			// AutoUpdateCheck
+			this.AutoUpdateCheck.AutoSize = true;
+			this.AutoUpdateCheck.Text = "HistoryEnabledCheck";
+			this.AutoUpdateCheck.UseVisualStyleBackColor = true;
+			this.AutoUpdateCheck.Name = "AutoUpdateCheck";
 			// BackupEncryptCheck
 			this.BackupEncryptCheck.AutoSize = true;
 			this.BackupEncryptCheck.Text = "BackupEncryptCheck";
@@ -1625,25 +1625,25 @@ namespace bSCRIBE
 			this.HistoryContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.PathListMenu,
 			this.FilterListMenu,
-			this.PrefixListMenu,
-			this.SuffixListMenu});
+			this.SkippedFilesListMenu,
+			this.SkippedFoldersListMenu});
 			this.HistoryContextMenu.Name = "HistoryContextMenu";
 			// PathListMenu
 			this.PathListMenu.Text = "PathCombo";
 			this.PathListMenu.Name = "PathListMenu";
-			this.PathListMenu.Click += new System.EventHandler(this.AddTextToList);
+			this.PathListMenu.Click += new System.EventHandler(this.ResetPatternList);
 			// FilterListMenu
 			this.FilterListMenu.Text = "FilterCombo";
 			this.FilterListMenu.Name = "FilterListMenu";
-			this.FilterListMenu.Click += new System.EventHandler(this.AddToSourceList);
-			// PrefixListMenu
-			this.PrefixListMenu.Text = "SortCombo";
-			this.PrefixListMenu.Name = "PrefixListMenu";
-			this.PrefixListMenu.Click += new System.EventHandler(this.AddPrefixEntry);
-			// SuffixListMenu
-			this.SuffixListMenu.Text = "ProfileCombo";
-			this.SuffixListMenu.Name = "SuffixListMenu";
-			this.SuffixListMenu.Click += new System.EventHandler(this.AddSuffixEntry);
+			this.FilterListMenu.Click += new System.EventHandler(this.ResetFilterList);
+			// SkippedFilesListMenu
+			this.SkippedFilesListMenu.Text = "SortCombo";
+			this.SkippedFilesListMenu.Name = "SkippedFilesListMenu";
+			this.SkippedFilesListMenu.Click += new System.EventHandler(this.ResetSkippedFileList);
+			// SkippedFoldersListMenu
+			this.SkippedFoldersListMenu.Text = "ProfileCombo";
+			this.SkippedFoldersListMenu.Name = "SkippedFoldersListMenu";
+			this.SkippedFoldersListMenu.Click += new System.EventHandler(this.ResetSkippedFolderList);
 			// TrayContextMenu
 			this.TrayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.OpenSettingsMenu,
@@ -1697,15 +1697,15 @@ namespace bSCRIBE
 			// UpdateMenu
 			this.UpdateMenu.Text = "Check for updates";
 			this.UpdateMenu.Name = "UpdateMenu";
-			this.UpdateMenu.Click += new System.EventHandler(this.ConfirmProceed);
+			this.UpdateMenu.Click += new System.EventHandler(this.CheckForUpdatesFromMenu);
 			// HelpMenu
 			this.HelpMenu.Text = "Help";
 			this.HelpMenu.Name = "HelpMenu";
-			this.HelpMenu.Click += new System.EventHandler(this.ApplyLayoutFromIndex);
+			this.HelpMenu.Click += new System.EventHandler(this.ShowHelpForCurrentTab);
 			// HelpIndexMenu
 			this.HelpIndexMenu.Text = "Help contents";
 			this.HelpIndexMenu.Name = "HelpIndexMenu";
-			this.HelpIndexMenu.Click += new System.EventHandler(this.ApplyLayoutSix);
+			this.HelpIndexMenu.Click += new System.EventHandler(this.ShowHelpContents);
 			// AboutMenu
 			this.AboutMenu.Text = "About";
 			this.AboutMenu.Name = "AboutMenu";
@@ -1890,10 +1890,10 @@ namespace bSCRIBE
 			this.LimitRow.PerformLayout();
 			this.OffsetRow.ResumeLayout(false);
 			this.OffsetRow.PerformLayout();
-			this.ProfileRow.ResumeLayout(false);
-			this.ProfileRow.PerformLayout();
-			this.SortRow.ResumeLayout(false);
-			this.SortRow.PerformLayout();
+			this.SkippedFoldersRow.ResumeLayout(false);
+			this.SkippedFoldersRow.PerformLayout();
+			this.SkippedFilesRow.ResumeLayout(false);
+			this.SkippedFilesRow.PerformLayout();
 			this.FilterFlow.ResumeLayout(false);
 			this.FilterFlow.PerformLayout();
 			this.FilterPage.ResumeLayout(false);

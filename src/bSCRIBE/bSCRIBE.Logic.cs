@@ -29,7 +29,7 @@ namespace bSCRIBE {
 		string DefaultLogPath = Application.StartupPath + Path.DirectorySeparatorChar;
 		string DefaultBackupPath = Application.StartupPath + Path.DirectorySeparatorChar;
 		string LastKeyName = Application.StartupPath + Path.DirectorySeparatorChar;
-		// SortCombo and ProfileCombo entries, each followed by the separator (ApplySettings).
+		// SkippedFilesCombo and SkippedFoldersCombo entries, each followed by the separator (ApplySettings).
 		string LogFilePath = string.Empty;
 		string SearchPattern = string.Empty;
 		// ProfileList entries left unchecked, each followed by the separator (CheckedItemsText).
@@ -47,7 +47,7 @@ namespace bSCRIBE {
 		int GridColumns = -32000;
 		int RetryCount = 0;
 
-		// default SortCombo entries (file names) and ProfileCombo entries (folder names)
+		// default SkippedFilesCombo entries (file names) and SkippedFoldersCombo entries (folder names)
 		string[] ExtensionFilters = new string[0];
 		string[] IgnoredNames = new string[0];
 		// pattern tokens offered by the Insert*Token menus (Tag "0" to "2")
@@ -109,7 +109,7 @@ namespace bSCRIBE {
 			// the run needs files and a target folder
 			SaveButton.Enabled = BackupSettingsMenu.Enabled = FileListView.Items.Count != 0 && BackupNameTextBox.Text != string.Empty;
 			SelectAllMenu.Enabled = FileListView.Items.Count != 0;
-			ResetButton.Enabled = DeleteItemMenu.Enabled = FileListView.SelectedItems.Count != 0;
+			RemoveButton.Enabled = DeleteItemMenu.Enabled = FileListView.SelectedItems.Count != 0;
 		}
 
 		/// <summary>
@@ -122,8 +122,8 @@ namespace bSCRIBE {
 			UpdateDescriptionPrefix(this, EventArgs.Empty);
 			UpdateSubOptionControls(this, EventArgs.Empty);
 			UpdateComboControls(this, EventArgs.Empty);
-			UpdatePrefixButtons(this, EventArgs.Empty);
-			UpdateSuffixButtons(this, EventArgs.Empty);
+			UpdateSkippedFileButtons(this, EventArgs.Empty);
+			UpdateSkippedFolderButtons(this, EventArgs.Empty);
 			UpdateSelectionButtons(this, EventArgs.Empty);
 			// Both set the preview; the one for the chosen naming goes last.
 			UpdatePatternControls(this, EventArgs.Empty);

@@ -187,8 +187,8 @@ namespace bSCRIBE {
 				if(form.FilterEnabledCheck.Checked && form.FilterCombo.Text != string.Empty) {
 					namePattern = new Regex("^" + Regex.Escape(form.FilterCombo.Text).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 				}
-				foreach(object entry in form.SortCombo.Items) { skipFiles.Add(entry.ToString()); }
-				foreach(object entry in form.ProfileCombo.Items) { skipFolders.Add(entry.ToString()); }
+				foreach(object entry in form.SkippedFilesCombo.Items) { skipFiles.Add(entry.ToString()); }
+				foreach(object entry in form.SkippedFoldersCombo.Items) { skipFolders.Add(entry.ToString()); }
 				// The time pickers show whole seconds: bounds and write times are compared at that.
 				fromTime = form.DateEnabledCheck.Checked ? WholeSeconds(form.DateFromPicker.Value.Date + form.StartDatePicker.Value.TimeOfDay) : DateTime.MinValue;
 				toTime = form.DateRangeCheck.Checked ? WholeSeconds(form.DateToPicker.Value.Date + form.EndDatePicker.Value.TimeOfDay) : DateTime.MaxValue;

@@ -17,9 +17,9 @@ namespace bSCRIBE
 			AdvancedCheck.Checked = cmFile.getParameter(StringTable.Get(1299175559), AdvancedCheck.Checked);
 			BackupPriorityCheck.Checked = cmFile.getParameter(StringTable.Get(1299176289), BackupPriorityCheck.Checked);
 			BackupDifferentialCheck.Checked = cmFile.getParameter(StringTable.Get(1299176257), BackupDifferentialCheck.Checked);
-			SelectedOnlyCheck.Checked = cmFile.getParameter(StringTable.Get(1299176233), SelectedOnlyCheck.Checked);
+			SaveWindowPositionCheck.Checked = cmFile.getParameter(StringTable.Get(1299176233), SaveWindowPositionCheck.Checked);
 			MinimizeToTrayCheck.Checked = cmFile.getParameter(StringTable.Get(1299176240), MinimizeToTrayCheck.Checked);
-			HistoryEnabledCheck.Checked = cmFile.getParameter(StringTable.Get(1299176221), HistoryEnabledCheck.Checked);
+			AutoUpdateCheck.Checked = cmFile.getParameter(StringTable.Get(1299176221), AutoUpdateCheck.Checked);
 			BackupEncryptCheck.Checked = cmFile.getParameter(StringTable.Get(1299176423), BackupEncryptCheck.Checked);
 			BackupSilentCheck.Checked = cmFile.getParameter(StringTable.Get(1299176390), BackupSilentCheck.Checked);
 			ConfirmDeleteCheck.Checked = cmFile.getParameter(StringTable.Get(1299176353), ConfirmDeleteCheck.Checked);
@@ -150,11 +150,11 @@ namespace bSCRIBE
 
 			// Entries are written as prefix plus unpadded index: 0, 1, 2. The readers stop at the
 			// first missing index.
-			for (int i = 0; i < SortCombo.Items.Count; i++)
-				cmFile.setParameter(StringTable.Get(1299175389) + i.ToString(), SortCombo.Items[i].ToString());
+			for (int i = 0; i < SkippedFilesCombo.Items.Count; i++)
+				cmFile.setParameter(StringTable.Get(1299175389) + i.ToString(), SkippedFilesCombo.Items[i].ToString());
 
-			for (int i = 0; i < ProfileCombo.Items.Count; i++)
-				cmFile.setParameter(StringTable.Get(1299175357) + i.ToString(), ProfileCombo.Items[i].ToString());
+			for (int i = 0; i < SkippedFoldersCombo.Items.Count; i++)
+				cmFile.setParameter(StringTable.Get(1299175357) + i.ToString(), SkippedFoldersCombo.Items[i].ToString());
 
 			cmFile.setParameter(StringTable.Get(1299175327), ConfirmCheck.Checked == true ? StringTable.Get(1299175567) : StringTable.Get(1299175607));
 			cmFile.setParameter(StringTable.Get(1299175015), ReportOffsetUpDown.Value.ToString());
@@ -332,15 +332,15 @@ namespace bSCRIBE
 				if (i == 0)
 				{
 					LogFilePath = string.Empty;
-					SortCombo.Items.Clear();
+					SkippedFilesCombo.Items.Clear();
 				}
 
 				// Each entry is followed by a separator, so three entries give three separators,
 				// including one after the last entry.
 				LogFilePath += sTag + StringTable.Get(1299181141);
-				SortCombo.Items.Add(sTag);
+				SkippedFilesCombo.Items.Add(sTag);
 
-				ShellUtilities.ResizeDropDownWidth(SortCombo);
+				ShellUtilities.ResizeDropDownWidth(SkippedFilesCombo);
 			}
 
 			for (i = 0; i < 10000; i++)
@@ -353,13 +353,13 @@ namespace bSCRIBE
 				if (i == 0)
 				{
 					SearchPattern = string.Empty;
-					ProfileCombo.Items.Clear();
+					SkippedFoldersCombo.Items.Clear();
 				}
 
 				SearchPattern += sCTag + StringTable.Get(1299181141);
-				ProfileCombo.Items.Add(sCTag);
+				SkippedFoldersCombo.Items.Add(sCTag);
 
-				ShellUtilities.ResizeDropDownWidth(ProfileCombo);
+				ShellUtilities.ResizeDropDownWidth(SkippedFoldersCombo);
 			}
 
 			// The assignment inside the condition both restores the check box and chooses the

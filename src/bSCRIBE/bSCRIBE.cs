@@ -215,8 +215,8 @@ namespace bSCRIBE {
 			// One sort type per list column, by column index: text, number, text, date, text.
 			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Numeric, ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Date, ListViewItemComparer.SortType.Alphabetic });
 			Log = comparer;
-			SortCombo.Items.AddRange(ExtensionFilters);
-			ProfileCombo.Items.AddRange(IgnoredNames);
+			SkippedFilesCombo.Items.AddRange(ExtensionFilters);
+			SkippedFoldersCombo.Items.AddRange(IgnoredNames);
 			// Add returns the new item's index, so the added entry becomes the selection.
 			PathCombo.SelectedIndex = PathCombo.Items.Add(SettingsFile);
 			RetryTextBox.Text = Application.StartupPath;
@@ -333,7 +333,7 @@ namespace bSCRIBE {
 			// may take time.
 			Application.DoEvents();
 
-			if(HistoryEnabledCheck.Checked) {
+			if(AutoUpdateCheck.Checked) {
 				CheckForUpdate(DataFolder, false);
 			}
 
@@ -362,7 +362,7 @@ namespace bSCRIBE {
 		private void SaveStateOnClose(object sender, FormClosingEventArgs e) {
 			// The position is stored only when the option is on and the window is in the normal
 			// state. Minimized or maximized coordinates would restore badly.
-			if(SelectedOnlyCheck.Checked && WindowState == FormWindowState.Normal) {
+			if(SaveWindowPositionCheck.Checked && WindowState == FormWindowState.Normal) {
 				GridColumns = this.Top;
 				GridRows = this.Left;
 			}
@@ -478,9 +478,9 @@ namespace bSCRIBE {
 			settings.SetValue(StringTable.Get(1299175559), AdvancedCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176289), BackupPriorityCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176257), BackupDifferentialCheck.Checked ? yes : no);
-			settings.SetValue(StringTable.Get(1299176233), SelectedOnlyCheck.Checked ? yes : no);
+			settings.SetValue(StringTable.Get(1299176233), SaveWindowPositionCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176240), MinimizeToTrayCheck.Checked ? yes : no);
-			settings.SetValue(StringTable.Get(1299176221), HistoryEnabledCheck.Checked ? yes : no);
+			settings.SetValue(StringTable.Get(1299176221), AutoUpdateCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176423), BackupEncryptCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176390), BackupSilentCheck.Checked ? yes : no);
 			settings.SetValue(StringTable.Get(1299176353), ConfirmDeleteCheck.Checked ? yes : no);

@@ -108,11 +108,11 @@ namespace bSCRIBE.Tests
 				Check(form, "FilterEnabledCheck", true);
 				Control<ComboBox>(form, "FilterCombo").Text = "*.LOG";
 			}));
-			// SortCombo names files to skip, ProfileCombo folders (inside a listed one) to skip.
+			// SkippedFilesCombo names files to skip, SkippedFoldersCombo folders (inside a listed one) to skip.
 			Assert.Equal(new[] { ".h.txt", "b.log", "d.txt", "e.log" }, Listed(form =>
 			{
-				Control<ComboBox>(form, "SortCombo").Items.Add("a.txt");
-				Control<ComboBox>(form, "ProfileCombo").Items.Add("sub");
+				Control<ComboBox>(form, "SkippedFilesCombo").Items.Add("a.txt");
+				Control<ComboBox>(form, "SkippedFoldersCombo").Items.Add("sub");
 			}));
 		}
 

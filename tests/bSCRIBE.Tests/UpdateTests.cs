@@ -48,9 +48,9 @@ namespace bSCRIBE.Tests
 			string shown = null;
 			Run(NewFolder(), form =>
 			{
-				Control<CheckBox>(form, "HistoryEnabledCheck").Checked = true;
+				Control<CheckBox>(form, "AutoUpdateCheck").Checked = true;
 				Answer(DialogResult.OK, dialog => shown = AllText(dialog));
-				Click(form, "ConfirmProceed");
+				Click(form, "CheckForUpdatesFromMenu");
 			});
 			Assert.NotNull(shown);
 			return shown;

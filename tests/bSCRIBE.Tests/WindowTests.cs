@@ -151,7 +151,7 @@ namespace bSCRIBE.Tests
 				Assert.Equal(folder, target.Text);
 				Assert.True(run.Enabled);
 				Click(form, "SelectAllItems", "SelectAllMenu");
-				Click(form, "RemoveSelectedItems", "ResetButton");
+				Click(form, "RemoveSelectedItems", "RemoveButton");
 				Assert.False(run.Enabled);
 			});
 		}
@@ -242,7 +242,7 @@ namespace bSCRIBE.Tests
 			{
 				string shown = null;
 				Answer(DialogResult.OK, dialog => shown = dialog.Text);
-				Click(form, "ApplyLayoutFromIndex", "HelpMenu");
+				Click(form, "ShowHelpForCurrentTab", "HelpMenu");
 				Assert.Equal(StringTable.ana(1299180401), shown);
 			});
 		}
