@@ -40,11 +40,11 @@ namespace bSCRIBE {
 		string VersionText = FormatVersion(BuildDate) + StringTable.Get(1299172720) + BuildNumber.ToString();
 		string ContactInfo = string.Empty;
 		string LicenseText = string.Empty;
-		string FullTitle = TargetFolder;
+		string FullTitle = ProgramTitle;
 
 		// window position; -32000 (a minimized window's place) means none saved yet
-		int GridRows = -32000;
-		int GridColumns = -32000;
+		int WindowLeft = -32000;
+		int WindowTop = -32000;
 		int RetryCount = 0;
 
 		// default SkippedFilesCombo entries (file names) and SkippedFoldersCombo entries (folder names)
@@ -56,7 +56,7 @@ namespace bSCRIBE {
 		string[] ReportKeys = NameFormatter.NumberTokens;
 		string[] ResourceKeys = NameFormatter.NameTokens;
 		// default date pattern, the first PathCombo entry
-		string SettingsFile = NameFormatter.DateTokens[0] + NameFormatter.DateTokens[1] + NameFormatter.DateTokens[2];
+		string DefaultNamePattern = NameFormatter.DateTokens[0] + NameFormatter.DateTokens[1] + NameFormatter.DateTokens[2];
 
 		List<string> ExcludedNames = new List<string>();
 		List<string> IncludedNames = new List<string>();
@@ -78,7 +78,7 @@ namespace bSCRIBE {
 		/// </summary>
 		Dictionary<string, List<ulong>> ExtensionIndex = new Dictionary<string, List<ulong>>();
 
-		ListViewItemComparer Log = new ListViewItemComparer();
+		ListViewItemComparer ListSorter = new ListViewItemComparer();
 		Form SecondaryQueue = null;
 
 		/// <summary>

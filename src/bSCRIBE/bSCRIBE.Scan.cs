@@ -46,7 +46,7 @@ namespace bSCRIBE {
 						WriteDelimitedListing(target, found, CsvFormatRadio.Checked);
 					}
 				} catch(Exception ex) {
-					MessageDialog dialog = new MessageDialog(ex.Message, target, TargetFolder, this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+					MessageDialog dialog = new MessageDialog(ex.Message, target, ProgramTitle, this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
 					dialog.ShowDialog(this);
 					dialog.Dispose();
 					return;
@@ -252,7 +252,7 @@ namespace bSCRIBE {
 			if(manual || newer) {
 				string text = newer ? "A newer version is available." : "No newer version is available.";
 				string detail = "Available: " + FormatVersion(version) + " (" + build.ToString() + ")" + Environment.NewLine + "This: " + FormatVersion(BuildDate) + " (" + BuildNumber.ToString() + ")";
-				MessageDialog dialog = new MessageDialog(text, detail, TargetFolder + StringTable.sHT[53], this.Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+				MessageDialog dialog = new MessageDialog(text, detail, ProgramTitle + StringTable.sHT[53], this.Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
 				dialog.ShowDialog(this);
 				dialog.Dispose();
 			}

@@ -35,8 +35,8 @@ namespace bSCRIBE
 			IgnoreErrorsCheck.Checked = cmFile.getParameter(StringTable.Get(1299176127), IgnoreErrorsCheck.Checked);
 			RecycleCheck.Checked = cmFile.getParameter(StringTable.Get(1299176090), RecycleCheck.Checked);
 			RetryTextBox.Text = cmFile.getParameter(StringTable.Get(1299174759), RetryTextBox.Text);
-			GridColumns = cmFile.getParameter(StringTable.Get(1299174730), GridColumns);
-			GridRows = cmFile.getParameter(StringTable.Get(1299174744), GridRows);
+			WindowTop = cmFile.getParameter(StringTable.Get(1299174730), WindowTop);
+			WindowLeft = cmFile.getParameter(StringTable.Get(1299174744), WindowLeft);
 
 			DateColumn.Width = cmFile.getParameter(StringTable.Get(1299174697), DateColumn.Width);
 			NameColumn.Width = cmFile.getParameter(StringTable.Get(1299174709), NameColumn.Width);
@@ -325,7 +325,7 @@ namespace bSCRIBE
 				if (cmFile.search(StringTable.Get(1299175389) + i.ToString()) == false)
 					break;
 
-				string sTag = cmFile.getParameter(StringTable.Get(1299175389) + i.ToString());
+				string skippedFile = cmFile.getParameter(StringTable.Get(1299175389) + i.ToString());
 
 				// The combo and the joined string are cleared only once the first stored entry is
 				// found, so when the store has none, the current items are kept.
@@ -337,8 +337,8 @@ namespace bSCRIBE
 
 				// Each entry is followed by a separator, so three entries give three separators,
 				// including one after the last entry.
-				LogFilePath += sTag + StringTable.Get(1299181141);
-				SkippedFilesCombo.Items.Add(sTag);
+				LogFilePath += skippedFile + StringTable.Get(1299181141);
+				SkippedFilesCombo.Items.Add(skippedFile);
 
 				ShellUtilities.ResizeDropDownWidth(SkippedFilesCombo);
 			}
@@ -348,7 +348,7 @@ namespace bSCRIBE
 				if (cmFile.search(StringTable.Get(1299175357) + i.ToString()) == false)
 					break;
 
-				string sCTag = cmFile.getParameter(StringTable.Get(1299175357) + i.ToString());
+				string skippedFolder = cmFile.getParameter(StringTable.Get(1299175357) + i.ToString());
 
 				if (i == 0)
 				{
@@ -356,8 +356,8 @@ namespace bSCRIBE
 					SkippedFoldersCombo.Items.Clear();
 				}
 
-				SearchPattern += sCTag + StringTable.Get(1299181141);
-				SkippedFoldersCombo.Items.Add(sCTag);
+				SearchPattern += skippedFolder + StringTable.Get(1299181141);
+				SkippedFoldersCombo.Items.Add(skippedFolder);
 
 				ShellUtilities.ResizeDropDownWidth(SkippedFoldersCombo);
 			}
@@ -572,7 +572,7 @@ namespace bSCRIBE
 			// The bracketed part appears only when at least one message is non-empty. The
 			// separator is added only when both are non-empty, so with only one message there is
 			// no stray separator.
-			this.Text = TargetFolder + ((ErrorMessage + StatusMessage != string.Empty) ? (StringTable.Get(1299181101) + ErrorMessage + ((ErrorMessage != string.Empty && StatusMessage != string.Empty) ? StringTable.Get(1299181093) : string.Empty) + StatusMessage + StringTable.Get(1299181116)) : string.Empty) + folderName;
+			this.Text = ProgramTitle + ((ErrorMessage + StatusMessage != string.Empty) ? (StringTable.Get(1299181101) + ErrorMessage + ((ErrorMessage != string.Empty && StatusMessage != string.Empty) ? StringTable.Get(1299181093) : string.Empty) + StatusMessage + StringTable.Get(1299181116)) : string.Empty) + folderName;
 		}
 
 		private void SetColumnHeaders()
@@ -584,17 +584,17 @@ namespace bSCRIBE
 			FileListView.Columns[4].Text = StringTable.Get(1299181307);
 
 			// The marker is put in front of the sorted column's header after all five headers are
-			// reset, so it is never applied twice. Log.columnIndex must be a valid column index.
-			FileListView.Columns[Log.columnIndex].Text = (Log.sortOrder == System.Windows.Forms.SortOrder.Descending ? StringTable.Get(1299181249) : StringTable.Get(1299181300)) + FileListView.Columns[Log.columnIndex].Text;
+			// reset, so it is never applied twice. ListSorter.columnIndex must be a valid column index.
+			FileListView.Columns[ListSorter.columnIndex].Text = (ListSorter.sortOrder == System.Windows.Forms.SortOrder.Descending ? StringTable.Get(1299181249) : StringTable.Get(1299181300)) + FileListView.Columns[ListSorter.columnIndex].Text;
 		}
 
 		/// <summary>
 		/// Splits a number packed as major*10000 + minor*100 + patch. For example, 40512 gives 4,
 		/// 05, 12, and the last two parts are padded to two digits.
 		/// </summary>
-		public static string FormatVersion(int time)
+		public static string FormatVersion(int version)
 		{
-			return (time / 10000).ToString() + StringTable.Get(1299172720) + ((time / 100) % 100).ToString().PadLeft(2, '0') + StringTable.Get(1299172720) + (time % 100).ToString().PadLeft(2, '0');
+			return (version / 10000).ToString() + StringTable.Get(1299172720) + ((version / 100) % 100).ToString().PadLeft(2, '0') + StringTable.Get(1299172720) + (version % 100).ToString().PadLeft(2, '0');
 		}
 
 		/// <summary>
@@ -609,24 +609,24 @@ namespace bSCRIBE
 			{
 				try
 				{
-					using (Microsoft.Win32.RegistryKey rkTitle = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension))
+					using (Microsoft.Win32.RegistryKey extensionKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension))
 					{
 						// With no registry entry, or an entry with no default value, the fallback is
 						// the extension without its dot followed by a fixed suffix.
-						if (rkTitle == null)
+						if (extensionKey == null)
 							return extension.Substring(1) + StringTable.Get(1299181274);
 
-						string sKey;
+						string className;
 
-						if ((sKey = (string)rkTitle.GetValue(string.Empty)) == null)
+						if ((className = (string)extensionKey.GetValue(string.Empty)) == null)
 							return extension.Substring(1) + StringTable.Get(1299181274);
 
-						using (Microsoft.Win32.RegistryKey rkKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sKey))
+						using (Microsoft.Win32.RegistryKey classKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(className))
 						{
 							// If the class key is missing, control falls through to the empty result. A
 							// class key with no default value returns null.
-							if (rkKey != null)
-								return (string)rkKey.GetValue(string.Empty);
+							if (classKey != null)
+								return (string)classKey.GetValue(string.Empty);
 						}
 					}
 				}

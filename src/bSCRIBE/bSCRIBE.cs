@@ -22,8 +22,8 @@ namespace bSCRIBE {
 		static byte DefaultWidth = 1;
 		static byte DefaultHeight = 2;
 
-		static string DataFolder = StringTable.Get(1299173012);
-		static string BackupFolder = StringTable.Get(1299171648);
+		static string AutoUpdateAddress = StringTable.Get(1299173012);
+		static string ManualUpdateAddress = StringTable.Get(1299171648);
 
 		// fonts
 		static Font TitleFont = null;
@@ -41,18 +41,18 @@ namespace bSCRIBE {
 		static string TempFolder = StringTable.Get(1299171644);
 
 		// app location
-		static string CurrentUser = Application.StartupPath;
+		static string SettingsFolder = Application.StartupPath;
 
-		static string SourceFolder = StringTable.Get(1299171636);
-		static string TargetFolder = StringTable.Get(1299171586);
+		static string ProgramName = StringTable.Get(1299171636);
+		static string ProgramTitle = StringTable.Get(1299171586);
 		/// <summary>
-		/// These four paths are built once, from the start-up value of CurrentUser. Reassigning
-		/// CurrentUser later (the -C switch) does not rebuild them.
+		/// These four paths are built once, from the start-up value of SettingsFolder. Reassigning
+		/// SettingsFolder later (the -C switch) does not rebuild them.
 		/// </summary>
-		static string ExcludeFilter = CurrentUser + StringTable.Get(1299171602) + SourceFolder + StringTable.Get(1299171818);
-		static string IncludeFilter = CurrentUser + StringTable.Get(1299171602) + SourceFolder + StringTable.Get(1299171815);
-		static string NamePattern = CurrentUser + StringTable.Get(1299171602) + SourceFolder + StringTable.Get(1299171824);
-		static string TagText = CurrentUser + StringTable.Get(1299171602) + SourceFolder + StringTable.Get(1299171789);
+		static string MainSettingsPath = SettingsFolder + StringTable.Get(1299171602) + ProgramName + StringTable.Get(1299171818);
+		static string TemplateSettingsPath = SettingsFolder + StringTable.Get(1299171602) + ProgramName + StringTable.Get(1299171815);
+		static string NamePattern = SettingsFolder + StringTable.Get(1299171602) + ProgramName + StringTable.Get(1299171824);
+		static string TagText = SettingsFolder + StringTable.Get(1299171602) + ProgramName + StringTable.Get(1299171789);
 
 		static byte ActiveTabIndex = 0;
 
@@ -178,8 +178,8 @@ namespace bSCRIBE {
 						} else if(args[index][1] == 'C' || args[index][1] == 'c') {
 							// -C gives a full path to the settings file, kept whole; its folder
 							// is also stored apart.
-							ExcludeFilter = args[index].Substring(2);
-							CurrentUser = Path.GetDirectoryName(args[index].Substring(2));
+							MainSettingsPath = args[index].Substring(2);
+							SettingsFolder = Path.GetDirectoryName(args[index].Substring(2));
 
 						} else if(args[index][1] == 'X' || args[index][1] == 'x') {
 							IsEmbedded = true;
@@ -214,24 +214,24 @@ namespace bSCRIBE {
 			ListViewItemComparer comparer = new ListViewItemComparer();
 			// One sort type per list column, by column index: text, number, text, date, text.
 			comparer.SetSortTypes(new ListViewItemComparer.SortType[] { ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Numeric, ListViewItemComparer.SortType.Alphabetic, ListViewItemComparer.SortType.Date, ListViewItemComparer.SortType.Alphabetic });
-			Log = comparer;
+			ListSorter = comparer;
 			SkippedFilesCombo.Items.AddRange(ExtensionFilters);
 			SkippedFoldersCombo.Items.AddRange(IgnoredNames);
 			// Add returns the new item's index, so the added entry becomes the selection.
-			PathCombo.SelectedIndex = PathCombo.Items.Add(SettingsFile);
+			PathCombo.SelectedIndex = PathCombo.Items.Add(DefaultNamePattern);
 			RetryTextBox.Text = Application.StartupPath;
 			LockCombo.SelectedIndex = 0;
-			FileListView.ListViewItemSorter = Log;
-			Log.SetSortColumn(0);
-			Log.SetSortOrder(SortOrder.Ascending);
+			FileListView.ListViewItemSorter = ListSorter;
+			ListSorter.SetSortColumn(0);
+			ListSorter.SetSortOrder(SortOrder.Ascending);
 			FileListView.Sort();
 
 			// user interface
 			ShowHiddenCheck.Checked = PauseCheck.Checked = XmlFormatRadio.Checked = ShowSystemCheck.Checked = true;
 			//
-			for(int cch = 0 ; cch < ExtensionList.Items.Count ; cch ++ ) { ExtensionList.SetItemChecked(cch, true); }
-			for(int cxu = 0 ; cxu < ExcludeList.Items.Count ; cxu ++ ) { ExcludeList.SetItemChecked(cxu, true); }
-			for(int cxv = 0 ; cxv < ConfirmList.Items.Count ; cxv ++ ) { ConfirmList.SetItemChecked(cxv, true); }
+			for(int index = 0 ; index < ExtensionList.Items.Count ; index ++ ) { ExtensionList.SetItemChecked(index, true); }
+			for(int index = 0 ; index < ExcludeList.Items.Count ; index ++ ) { ExcludeList.SetItemChecked(index, true); }
+			for(int index = 0 ; index < ConfirmList.Items.Count ; index ++ ) { ConfirmList.SetItemChecked(index, true); }
 
 			// settings
 			FirstFileSet.Clear();
@@ -244,7 +244,7 @@ namespace bSCRIBE {
 			// A missing file, or one that cannot be read back, is replaced with the current
 			// values. The error dialog appears only when the file loads but its contents are
 			// rejected.
-			if(ThirdFileSet.Load(ExcludeFilter)) {
+			if(ThirdFileSet.Load(MainSettingsPath)) {
 				if(!ReadSettings(ThirdFileSet)) {
 					MessageDialog dialog = new MessageDialog(StringTable.Get(1299175855), string.Empty, StringTable.Get(1299175532), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
 					dialog.ShowDialog(this);
@@ -254,7 +254,7 @@ namespace bSCRIBE {
 			} else {
 				SaveSettings(ThirdFileSet);
 			}
-			if(FourthFileSet.Load(IncludeFilter)) {
+			if(FourthFileSet.Load(TemplateSettingsPath)) {
 				ApplySettings(FourthFileSet, false);
 			} else {
 				SaveSettings(FourthFileSet, false);
@@ -270,11 +270,11 @@ namespace bSCRIBE {
 			}
 
 			// restore window positioning
-			if(GridRows >= -450) {
-				if(GridRows <= Screen.GetBounds(this).Width - 10 && GridColumns + 26 >= 0) {
-					if(GridColumns <= Screen.GetBounds(this).Height - 10) {
-						this.Top = GridColumns;
-						this.Left = GridRows;
+			if(WindowLeft >= -450) {
+				if(WindowLeft <= Screen.GetBounds(this).Width - 10 && WindowTop + 26 >= 0) {
+					if(WindowTop <= Screen.GetBounds(this).Height - 10) {
+						this.Top = WindowTop;
+						this.Left = WindowLeft;
 					}
 				}
 			}
@@ -297,17 +297,17 @@ namespace bSCRIBE {
 			// Clipboard handling and the compressed/encrypted presets run only when a previewing
 			// switch (-G, -B or -M) was given.
 			if(IsPreviewing) {
-				IDataObject clipFormat = Clipboard.GetDataObject();
+				IDataObject clipboardData = Clipboard.GetDataObject();
 
-				if(clipFormat != null && clipFormat.GetDataPresent(DataFormats.FileDrop)) {
-					AddFiles((string[]) clipFormat.GetData(DataFormats.FileDrop));
+				if(clipboardData != null && clipboardData.GetDataPresent(DataFormats.FileDrop)) {
+					AddFiles((string[]) clipboardData.GetData(DataFormats.FileDrop));
 					ApplySettings(SecondFileSet, false);
 					RefreshAllData();
 					if(IsCompressed && IsEncrypted) {
 						// When both flags are set, the clipboard drop effect decides between them.
 						// Copy|Link keeps IsCompressed, and anything else keeps IsEncrypted.
 						// Exactly one of the two is left set.
-						IsEncrypted = !(IsCompressed = ShellUtilities.GetDragEffect(clipFormat) == (DragDropEffects.Copy | DragDropEffects.Link));
+						IsEncrypted = !(IsCompressed = ShellUtilities.GetDragEffect(clipboardData) == (DragDropEffects.Copy | DragDropEffects.Link));
 					}
 				}
 				// Outside embedded mode, this option is always cleared here.
@@ -315,11 +315,11 @@ namespace bSCRIBE {
 				if(IsCompressed) {
 					SetWindowTitle(StringTable.Get(1299175514));
 					ShowSystemCheck.Checked = LinkRadio.Checked = ShowHiddenCheck.Checked = true;
-					LastLogPath = CurrentUser + StringTable.Get(1299175456);
+					LastLogPath = SettingsFolder + StringTable.Get(1299175456);
 				} else if(IsEncrypted) {
 					SetWindowTitle(StringTable.Get(1299175476));
 					ShowSystemCheck.Checked = LinkRadio.Checked = ArchiveCheck.Checked = ShowHiddenCheck.Checked = true;
-					LastLogPath = CurrentUser + StringTable.Get(1299175450);
+					LastLogPath = SettingsFolder + StringTable.Get(1299175450);
 				}
 				// A default settings file is written only when none exists yet, so an existing
 				// file at LastLogPath is never overwritten.
@@ -334,7 +334,7 @@ namespace bSCRIBE {
 			Application.DoEvents();
 
 			if(AutoUpdateCheck.Checked) {
-				CheckForUpdate(DataFolder, false);
+				CheckForUpdate(AutoUpdateAddress, false);
 			}
 
 			// A settings file given with -S takes precedence. The -R and -P project files are
@@ -363,8 +363,8 @@ namespace bSCRIBE {
 			// The position is stored only when the option is on and the window is in the normal
 			// state. Minimized or maximized coordinates would restore badly.
 			if(SaveWindowPositionCheck.Checked && WindowState == FormWindowState.Normal) {
-				GridColumns = this.Top;
-				GridRows = this.Left;
+				WindowTop = this.Top;
+				WindowLeft = this.Left;
 			}
 			NodesByKey.Clear();
 			ResetRootNodes();
@@ -378,8 +378,8 @@ namespace bSCRIBE {
 			// An embedded instance never writes its settings files back.
 			if(!IsEmbedded) {
 				SaveSettings(ThirdFileSet);
-				ThirdFileSet.Save(ExcludeFilter);
-				FourthFileSet.Save(IncludeFilter);
+				ThirdFileSet.Save(MainSettingsPath);
+				FourthFileSet.Save(TemplateSettingsPath);
 			}
 		}
 
@@ -498,8 +498,8 @@ namespace bSCRIBE {
 			settings.SetValue(StringTable.Get(1299174759), RetryTextBox.Text);
 
 			// window position
-			settings.SetValue(StringTable.Get(1299174730), GridColumns.ToString());
-			settings.SetValue(StringTable.Get(1299174744), GridRows.ToString());
+			settings.SetValue(StringTable.Get(1299174730), WindowTop.ToString());
+			settings.SetValue(StringTable.Get(1299174744), WindowLeft.ToString());
 
 			// column widths
 			settings.SetValue(StringTable.Get(1299174697), DateColumn.Width.ToString());

@@ -28,9 +28,9 @@ namespace bSCRIBE.Tests
 		/// <summary>Points the settings files at folder, as -C does for the main one.</summary>
 		public static void UseSettingsFolder(string folder)
 		{
-			SetStatic("ExcludeFilter", Path.Combine(folder, "settings.bag"));
-			SetStatic("IncludeFilter", Path.Combine(folder, "template.bag"));
-			SetStatic("CurrentUser", folder);
+			SetStatic("MainSettingsPath", Path.Combine(folder, "settings.bag"));
+			SetStatic("TemplateSettingsPath", Path.Combine(folder, "template.bag"));
+			SetStatic("SettingsFolder", folder);
 		}
 
 		/// <summary>
