@@ -39,7 +39,7 @@ internal sealed class FileCompression
 		{
 			// Rejecting undefined values before opening the file keeps an existing file from being
 			// truncated by a call that would fail anyway.
-			throw new InvalidEnumArgumentException(StringTable.ana(1299147194), (int)((short)mode), typeof(FileCompression.CompressMode));
+			throw new InvalidEnumArgumentException(StringTable.ana(1299147194), (int)mode, typeof(FileCompression.CompressMode));
 		}
 		// FileMode.Create truncates an existing file to zero length, so setting compression here
 		// always discards the file's current contents.
@@ -108,7 +108,7 @@ internal sealed class FileCompression
 	{
 		// Returns whether a handle could be opened and then closed; the file is created or
 		// replaced by this probe.
-		return FileCompression.CloseHandle(FileCompression.CreateFile(path, 3221225472u, 0u, 0u, 2u, 16384u, 0u));
+		return FileCompression.CloseHandle(FileCompression.CreateFile(path, 3221225472u, 0u, 0u, 2u, (uint)FileAttributes.Encrypted, 0u));
 	}
 
 	public static bool ApplyCompression(string path, FileCompression.CompressMode mode)

@@ -684,7 +684,7 @@ public sealed partial class ShellUtilities
 			// or path using the same indices.
 			string normalized = (lowerPath + StringTable.ana(1299171602)).Replace(StringTable.ana(1299148763), StringTable.ana(1299148759));
 			ReadOptions options = new ReadOptions();
-			options.StatusMessageWriter = (TextWriter)null;
+			options.StatusMessageWriter = null;
 			options.Encoding = Encoding.GetEncoding(932);
 			while ((markerIndex = normalized.IndexOf(StringTable.ana(1299177285), start)) != -1)
 			{
@@ -1000,9 +1000,7 @@ public sealed partial class ShellUtilities
 					}
 					else if (susie != null)
 					{
-						Bitmap bitmap = susie.LoadBitmap(plugin.Plugin, path);
-						image = bitmap;
-						if (bitmap == null)
+						if ((image = susie.LoadBitmap(plugin.Plugin, path)) == null)
 						{
 							message = StringTable.ana(1299148379) + path + StringTable.ana(1299181229);
 							return null;
@@ -1049,9 +1047,7 @@ public sealed partial class ShellUtilities
 							}
 							else if (susie != null)
 							{
-								Bitmap bitmap = susie.LoadBitmap(plugin.Plugin, stream);
-								image = bitmap;
-								if (bitmap == null)
+								if ((image = susie.LoadBitmap(plugin.Plugin, stream)) == null)
 								{
 									message = StringTable.ana(1299148379) + path + StringTable.ana(1299181229);
 									return null;

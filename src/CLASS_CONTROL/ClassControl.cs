@@ -127,13 +127,12 @@ namespace CLASS_CONTROL
             splitTree.Enabled = treeName.Enabled = AllowFolderEdits;
             buttonCut.Visible = CanCheck;
 
-            bool isTrue = IsEditable;
-            buttonPre.Visible = buttonSub.Visible = isTrue;
-            splitTree.AllowDrop = treeRule.AllowDrop = isTrue;
-            menuPaste.Visible = menuCut.Visible = menuDelete.Visible = menuAdd.Visible = isTrue;
-            LinkCheckBox.AutoCheck = LinkCheckBox.Enabled = isTrue;
-            buttonEditS.Visible = buttonEditC.Visible = isTrue;
-            treeName.LabelEdit = treeRule.LabelEdit = splitTree.LabelEdit = isTrue;
+            buttonPre.Visible = buttonSub.Visible = IsEditable;
+            splitTree.AllowDrop = treeRule.AllowDrop = IsEditable;
+            menuPaste.Visible = menuCut.Visible = menuDelete.Visible = menuAdd.Visible = IsEditable;
+            LinkCheckBox.AutoCheck = LinkCheckBox.Enabled = IsEditable;
+            buttonEditS.Visible = buttonEditC.Visible = IsEditable;
+            treeName.LabelEdit = treeRule.LabelEdit = splitTree.LabelEdit = IsEditable;
             splitList.Visible = AllowFolderEdits;
 
             textSplit.BackColor = Color.White;
@@ -707,7 +706,7 @@ namespace CLASS_CONTROL
         {
             // Same form as NextUniqueId, (ms since 2013-01-01 × 10^6) + time, but made unique
             // against the dict's keys instead of the last stamp.
-            ulong value = (ulong)(DateTime.Now - new DateTime(2013, 1, 1, 0, 0, 0)).TotalMilliseconds *
+            ulong value = (ulong)(DateTime.Now - Epoch).TotalMilliseconds *
                 (ulong)Math.Pow(10, 6) + time;
             // Steps in 1000s, which leaves the low three digits (the offset) unchanged.
             for (; dict.ContainsKey(value); value += 1000) ;
@@ -1097,9 +1096,7 @@ namespace CLASS_CONTROL
             TreeNode tn = SelectedTreeNode;
             if (tn != null)
             {
-                bool isOK = ShellUtilities.WindowOwner.ShowMessage(this, tn.Text + StringTable.ana(1299141702), StringTable.ana(1299141749), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
-
-                if (isOK)
+                if (ShellUtilities.WindowOwner.ShowMessage(this, tn.Text + StringTable.ana(1299141702), StringTable.ana(1299141749), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     tn.TreeView.Focus();
                     tn.Remove();
@@ -1117,8 +1114,7 @@ namespace CLASS_CONTROL
             // Refuses names containing characters that are invalid in file names. Separator
             // characters are stripped, so the user may type an extension with or without its
             // leading dot.
-            char[] a = Path.GetInvalidFileNameChars();
-            if (textSplit.Text.IndexOfAny(a) < 0)
+            if (textSplit.Text.IndexOfAny(Path.GetInvalidFileNameChars()) < 0)
             {
                 textSplit.Text = textSplit.Text.Replace(StringTable.ana(1299172720), string.Empty);
                 if (textSplit.Text != string.Empty &&

@@ -50,10 +50,10 @@ namespace bSCRIBE
 		/// The interval controls, the label and the text box all follow MoveRadio. The file name
 		/// preview is then refreshed.
 		/// </summary>
-		private void UpdateNamingControls(object sender, System.EventArgs e) { System.Windows.Forms.TextBox textBox = PathTextBox; System.Windows.Forms.Label label = ReportLabel; bool labelEnabled, intervalEnabled; this.IntervalLabel.Enabled = intervalEnabled = this.IntervalUpDown.Enabled = MoveRadio.Checked; label.Enabled = labelEnabled = intervalEnabled; textBox.Enabled = labelEnabled; UpdateFileNamePreview(sender, e); }
+		private void UpdateNamingControls(object sender, System.EventArgs e) { this.IntervalLabel.Enabled = this.IntervalUpDown.Enabled = MoveRadio.Checked; ReportLabel.Enabled = MoveRadio.Checked; PathTextBox.Enabled = MoveRadio.Checked; UpdateFileNamePreview(sender, e); }
 		private void UpdatePatternControls(object sender, System.EventArgs e) { this.PathCombo.Enabled = this.ColorButton.Enabled = CopyRadio.Checked; UpdateDatePreview(sender, e); }
 		private void UpdateSubOptionControls(object sender, System.EventArgs e) { ConfirmAllCheck.Enabled = LogGroup.Enabled = XmlFormatRadio.Checked; }
-		private void UpdateComboControls(object sender, System.EventArgs e) { System.Windows.Forms.ComboBox comboBox = ReportCombo; System.Windows.Forms.Button button = ReportButton; bool buttonEnabled, checkEnabled; this.ReportEnabledCheck.Enabled = checkEnabled = this.ReportHeaderCheck.Enabled = ReportAllRadio.Checked; button.Enabled = buttonEnabled = checkEnabled; comboBox.Enabled = buttonEnabled; }
+		private void UpdateComboControls(object sender, System.EventArgs e) { this.ReportEnabledCheck.Enabled = this.ReportHeaderCheck.Enabled = ReportAllRadio.Checked; ReportButton.Enabled = ReportAllRadio.Checked; ReportCombo.Enabled = ReportAllRadio.Checked; }
 		private void BrowseComboFolder(object sender, System.EventArgs e) { FolderDialog.Description = StringTable.sHT[16]; FolderDialog.ShowNewFolderButton = true; FolderDialog.SelectedPath = ReportCombo.Text; if (FolderDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) ShellUtilities.AddToHistory(ReportCombo, ReportCombo.MaxDropDownItems, FolderDialog.SelectedPath); UpdateControlStates(); }
 		private void OnIdleNoOp(object sender, System.EventArgs e) { }
 		/// <summary>
@@ -86,7 +86,7 @@ namespace bSCRIBE
 		/// Insertion is skipped when an entry equal ignoring case already exists, so the list never
 		/// holds case variants of one entry. New entries go to the top of the list.
 		/// </summary>
-		private void AddSkippedFile(object sender, System.EventArgs e) { foreach (object item in SkippedFilesCombo.Items) { if (string.Compare((string)item, SkippedFilesCombo.Text, System.StringComparison.OrdinalIgnoreCase) == 0) return; } HintToolTip.Active = false; SkippedFilesCombo.Items.Insert(0, (object)SkippedFilesCombo.Text); SkippedFilesCombo.Text = string.Empty; AddSkippedFileButton.Enabled = false; RemoveSkippedFileButton.Enabled = false; HintToolTip.Active = true; ShellUtilities.ResizeDropDownWidth(SkippedFilesCombo); UpdateControlStates(); }
+		private void AddSkippedFile(object sender, System.EventArgs e) { foreach (object item in SkippedFilesCombo.Items) { if (string.Compare((string)item, SkippedFilesCombo.Text, System.StringComparison.OrdinalIgnoreCase) == 0) return; } HintToolTip.Active = false; SkippedFilesCombo.Items.Insert(0, SkippedFilesCombo.Text); SkippedFilesCombo.Text = string.Empty; AddSkippedFileButton.Enabled = false; RemoveSkippedFileButton.Enabled = false; HintToolTip.Active = true; ShellUtilities.ResizeDropDownWidth(SkippedFilesCombo); UpdateControlStates(); }
 		/// <summary>
 		/// Exactly one of the two buttons is enabled for non-empty text. The one used by
 		/// AddSkippedFile is enabled when the text is new, and the one used by RemoveSkippedFile
@@ -99,7 +99,7 @@ namespace bSCRIBE
 		/// is required for the same reason.
 		/// </summary>
 		private void RemoveSkippedFolder(object sender, System.EventArgs e) { foreach (string entry in SkippedFoldersCombo.Items) { if (string.Compare(entry, SkippedFoldersCombo.Text, System.StringComparison.OrdinalIgnoreCase) == 0) { HintToolTip.Active = false; SkippedFoldersCombo.Items.Remove(entry); SkippedFoldersCombo.Text = string.Empty; AddSkippedFolderButton.Enabled = false; RemoveSkippedFolderButton.Enabled = false; HintToolTip.Active = true; ShellUtilities.ResizeDropDownWidth(SkippedFoldersCombo); UpdateControlStates(); break; } } }
-		private void AddSkippedFolder(object sender, System.EventArgs e) { foreach (object item in SkippedFoldersCombo.Items) { if (string.Compare((string)item, SkippedFoldersCombo.Text, System.StringComparison.OrdinalIgnoreCase) == 0) return; } HintToolTip.Active = false; SkippedFoldersCombo.Items.Insert(0, (object)SkippedFoldersCombo.Text); SkippedFoldersCombo.Text = string.Empty; AddSkippedFolderButton.Enabled = false; RemoveSkippedFolderButton.Enabled = false; HintToolTip.Active = true; ShellUtilities.ResizeDropDownWidth(SkippedFoldersCombo); UpdateControlStates(); }
+		private void AddSkippedFolder(object sender, System.EventArgs e) { foreach (object item in SkippedFoldersCombo.Items) { if (string.Compare((string)item, SkippedFoldersCombo.Text, System.StringComparison.OrdinalIgnoreCase) == 0) return; } HintToolTip.Active = false; SkippedFoldersCombo.Items.Insert(0, SkippedFoldersCombo.Text); SkippedFoldersCombo.Text = string.Empty; AddSkippedFolderButton.Enabled = false; RemoveSkippedFolderButton.Enabled = false; HintToolTip.Active = true; ShellUtilities.ResizeDropDownWidth(SkippedFoldersCombo); UpdateControlStates(); }
 		/// <summary>
 		/// This mirrors UpdateSkippedFileButtons for SkippedFoldersCombo, and the same exclusive enabling
 		/// applies to AddSkippedFolderButton and RemoveSkippedFolderButton.

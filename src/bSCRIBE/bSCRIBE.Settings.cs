@@ -370,13 +370,11 @@ namespace bSCRIBE
 			else
 				ReportOffsetUpDown.Value = decimal.Zero;
 
-			// When unchecked the limit is reset to 999999999 rather than read. Setting a
-			// NumericUpDown outside its Minimum and Maximum throws, so that range has to admit
-			// this value.
+			// When unchecked the limit is reset to its Maximum rather than read.
 			if (SortDescendingCheck.Checked = cmFile.getParameter(StringTable.Get(1299174978), SortDescendingCheck.Checked))
 				ReportLimitUpDown.Value = cmFile.getParameter(StringTable.Get(1299174954), ReportLimitUpDown.Value);
 			else
-				ReportLimitUpDown.Value = 999999999;
+				ReportLimitUpDown.Value = ReportLimitUpDown.Maximum;
 
 			// With the check off, both pickers are reset to now rather than the stored values.
 			if (DateRangeCheck.Checked = cmFile.getParameter(StringTable.Get(1299174921), DateRangeCheck.Checked))
@@ -469,9 +467,7 @@ namespace bSCRIBE
 
 			for (i = 0; i < searchCount; i++)
 			{
-				ulong recentKey = cmFile.getParameter(StringTable.Get(1299174153) + i.ToString().PadLeft(3, '0'), 0ul);
-
-				RecentKeys.Add(recentKey);
+				RecentKeys.Add(cmFile.getParameter(StringTable.Get(1299174153) + i.ToString().PadLeft(3, '0'), 0ul));
 			}
 
 			ExtensionEnabledCheck.Checked = cmFile.getParameter(StringTable.Get(1299174370), ExtensionEnabledCheck.Checked);
@@ -577,11 +573,11 @@ namespace bSCRIBE
 
 		private void SetColumnHeaders()
 		{
-			FileListView.Columns[0].Text = StringTable.Get(1299181069);
-			FileListView.Columns[1].Text = StringTable.Get(1299181062);
-			FileListView.Columns[2].Text = StringTable.Get(1299181077);
-			FileListView.Columns[3].Text = StringTable.Get(1299181294);
-			FileListView.Columns[4].Text = StringTable.Get(1299181307);
+			NameColumn.Text = StringTable.Get(1299181069);
+			SizeColumn.Text = StringTable.Get(1299181062);
+			TypeColumn.Text = StringTable.Get(1299181077);
+			DateColumn.Text = StringTable.Get(1299181294);
+			PathColumn.Text = StringTable.Get(1299181307);
 
 			// The marker is put in front of the sorted column's header after all five headers are
 			// reset, so it is never applied twice. ListSorter.columnIndex must be a valid column index.
