@@ -8,27 +8,27 @@ namespace CLASS_CONTROL
     {
         #region Field
         private IContainer components;
-        private ListView splitList;
-        private ColumnHeader ColList;
+        private ListView checkedList;
+        private ColumnHeader ColPath;
         private Label labelList;
         private Label labelRemark;
         private ToolTip toolTip;
-        private ColumnHeader ColPath;
+        private ColumnHeader ColExtensions;
         private TreeView treeRule;
-        private Button buttonEditC;
-        private Button buttonEditS;
+        private Button buttonAdd;
+        private Button buttonDelete;
         private ToolStripMenuItem menuAdd;
         private ToolStripMenuItem menuDelete;
         private SplitContainer splitVer;
         private ContextMenuStrip menuList;
-        private ToolStripMenuItem menuSplit;
-        private Button buttonCut;
+        private ToolStripMenuItem menuToggleCheck;
+        private Button buttonClearChecks;
         private TreeView splitTree;
         public SplitContainer MainSplit;
         private Button buttonSub;
         private Button buttonPre;
-        private TextBox textSplit;
-        private ListView splitName;
+        private TextBox extensionText;
+        private ListView extensionList;
         private ColumnHeader nameList;
         private SplitContainer splitCode;
         private TreeView treeName;
@@ -37,8 +37,8 @@ namespace CLASS_CONTROL
         private ToolStripMenuItem menuCut;
         private ToolStripMenuItem menuPaste;
         private Label labelSplit;
-        private ContextMenuStrip menuRule;
-        private ToolStripMenuItem menuLink;
+        private ContextMenuStrip menuClearChecks;
+        private ToolStripMenuItem menuClearTree;
         private ToolStripMenuItem menuClear;
         public ToolStripMenuItem OpenMenuItem;
         public CheckBox LinkCheckBox;
@@ -61,18 +61,18 @@ namespace CLASS_CONTROL
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.splitList = new System.Windows.Forms.ListView();
-            this.ColList = new System.Windows.Forms.ColumnHeader();
+            this.checkedList = new System.Windows.Forms.ListView();
             this.ColPath = new System.Windows.Forms.ColumnHeader();
+            this.ColExtensions = new System.Windows.Forms.ColumnHeader();
             this.menuName = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.OpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.labelList = new System.Windows.Forms.Label();
             this.labelRemark = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.buttonEditC = new System.Windows.Forms.Button();
-            this.buttonEditS = new System.Windows.Forms.Button();
-            this.buttonCut = new System.Windows.Forms.Button();
-            this.splitName = new System.Windows.Forms.ListView();
+            this.buttonAdd = new System.Windows.Forms.Button();
+            this.buttonDelete = new System.Windows.Forms.Button();
+            this.buttonClearChecks = new System.Windows.Forms.Button();
+            this.extensionList = new System.Windows.Forms.ListView();
             this.nameList = new System.Windows.Forms.ColumnHeader();
             this.LinkCheckBox = new System.Windows.Forms.CheckBox();
             this.buttonSub = new System.Windows.Forms.Button();
@@ -85,16 +85,16 @@ namespace CLASS_CONTROL
             this.menuPaste = new System.Windows.Forms.ToolStripMenuItem();
             this.menuEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSpacer = new System.Windows.Forms.ToolStripSeparator();
-            this.menuSplit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuToggleCheck = new System.Windows.Forms.ToolStripMenuItem();
             this.splitVer = new System.Windows.Forms.SplitContainer();
-            this.textSplit = new System.Windows.Forms.TextBox();
+            this.extensionText = new System.Windows.Forms.TextBox();
             this.labelSplit = new System.Windows.Forms.Label();
             this.MainSplit = new System.Windows.Forms.SplitContainer();
             this.splitCode = new System.Windows.Forms.SplitContainer();
             this.splitTree = new System.Windows.Forms.TreeView();
             this.treeName = new System.Windows.Forms.TreeView();
-            this.menuRule = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.menuLink = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuClearChecks = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuClearTree = new System.Windows.Forms.ToolStripMenuItem();
             this.menuClear = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRemove = new System.Windows.Forms.ToolStripMenuItem();
             this.menuName.SuspendLayout();
@@ -108,33 +108,33 @@ namespace CLASS_CONTROL
             this.splitCode.Panel1.SuspendLayout();
             this.splitCode.Panel2.SuspendLayout();
             this.splitCode.SuspendLayout();
-            this.menuRule.SuspendLayout();
+            this.menuClearChecks.SuspendLayout();
             this.SuspendLayout();
-            this.splitList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.checkedList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.splitList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.ColList,
-            this.ColPath});
-            this.splitList.ContextMenuStrip = this.menuName;
-            this.splitList.FullRowSelect = true;
-            this.splitList.HideSelection = false;
-            this.splitList.LabelWrap = false;
-            this.splitList.Location = new System.Drawing.Point(0, 3);
-            this.splitList.MultiSelect = false;
-            this.splitList.Name = "splitList";
-            this.splitList.Size = new System.Drawing.Size(512, 98);
-            this.splitList.TabIndex = 0;
-            this.toolTip.SetToolTip(this.splitList, "选中的内容 *仅选择时有效");
-            this.splitList.UseCompatibleStateImageBehavior = false;
-            this.splitList.View = System.Windows.Forms.View.Details;
-            this.splitList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onItemSelectionChanged);
-            this.splitList.DoubleClick += new System.EventHandler(this.onClickOpen);
-            this.splitList.Enter += new System.EventHandler(this.onEnter);
-            this.ColList.Text = "区分类型";
-            this.ColList.Width = 269;
-            this.ColPath.Text = "内容";
-            this.ColPath.Width = 236;
+            this.checkedList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ColPath,
+            this.ColExtensions});
+            this.checkedList.ContextMenuStrip = this.menuName;
+            this.checkedList.FullRowSelect = true;
+            this.checkedList.HideSelection = false;
+            this.checkedList.LabelWrap = false;
+            this.checkedList.Location = new System.Drawing.Point(0, 3);
+            this.checkedList.MultiSelect = false;
+            this.checkedList.Name = "checkedList";
+            this.checkedList.Size = new System.Drawing.Size(512, 98);
+            this.checkedList.TabIndex = 0;
+            this.toolTip.SetToolTip(this.checkedList, "选中的内容 *仅选择时有效");
+            this.checkedList.UseCompatibleStateImageBehavior = false;
+            this.checkedList.View = System.Windows.Forms.View.Details;
+            this.checkedList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onItemSelectionChanged);
+            this.checkedList.DoubleClick += new System.EventHandler(this.onClickOpen);
+            this.checkedList.Enter += new System.EventHandler(this.onEnter);
+            this.ColPath.Text = "区分类型";
+            this.ColPath.Width = 269;
+            this.ColExtensions.Text = "内容";
+            this.ColExtensions.Width = 236;
             this.menuName.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.menuName.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.OpenMenuItem,
@@ -160,52 +160,52 @@ namespace CLASS_CONTROL
             this.labelRemark.Size = new System.Drawing.Size(54, 12);
             this.labelRemark.TabIndex = 0;
             this.labelRemark.Text = "备注:";
-            this.buttonEditC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonEditC.Location = new System.Drawing.Point(200, 0);
-            this.buttonEditC.Name = "buttonEditC";
-            this.buttonEditC.Size = new System.Drawing.Size(90, 23);
-            this.buttonEditC.TabIndex = 2;
-            this.buttonEditC.Text = "添加文件夹";
-            this.toolTip.SetToolTip(this.buttonEditC, "条件列表|添加一个文件夹到一个组类 *对仅单组");
-            this.buttonEditC.UseVisualStyleBackColor = true;
-            this.buttonEditC.Click += new System.EventHandler(this.onClickAdd);
-            this.buttonEditS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonEditS.Enabled = false;
-            this.buttonEditS.Location = new System.Drawing.Point(289, 0);
-            this.buttonEditS.Name = "buttonEditS";
-            this.buttonEditS.Size = new System.Drawing.Size(90, 23);
-            this.buttonEditS.TabIndex = 3;
-            this.buttonEditS.Text = "添加文件名：";
-            this.toolTip.SetToolTip(this.buttonEditS, "条件列表|添加一个文件名到一个组类");
-            this.buttonEditS.UseVisualStyleBackColor = true;
-            this.buttonEditS.Click += new System.EventHandler(this.onClickDelete);
-            this.buttonCut.Location = new System.Drawing.Point(0, 0);
-            this.buttonCut.Name = "buttonCut";
-            this.buttonCut.Size = new System.Drawing.Size(106, 23);
-            this.buttonCut.TabIndex = 1;
-            this.buttonCut.Text = "剪贴的数据";
-            this.toolTip.SetToolTip(this.buttonCut, "在当前节点中列表|未选择 *请选择彼哋点击节点中间");
-            this.buttonCut.UseVisualStyleBackColor = true;
-            this.buttonCut.Click += new System.EventHandler(this.onClickPreview);
-            this.splitName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.buttonAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonAdd.Location = new System.Drawing.Point(200, 0);
+            this.buttonAdd.Name = "buttonAdd";
+            this.buttonAdd.Size = new System.Drawing.Size(90, 23);
+            this.buttonAdd.TabIndex = 2;
+            this.buttonAdd.Text = "添加文件夹";
+            this.toolTip.SetToolTip(this.buttonAdd, "条件列表|添加一个文件夹到一个组类 *对仅单组");
+            this.buttonAdd.UseVisualStyleBackColor = true;
+            this.buttonAdd.Click += new System.EventHandler(this.onClickAdd);
+            this.buttonDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonDelete.Enabled = false;
+            this.buttonDelete.Location = new System.Drawing.Point(289, 0);
+            this.buttonDelete.Name = "buttonDelete";
+            this.buttonDelete.Size = new System.Drawing.Size(90, 23);
+            this.buttonDelete.TabIndex = 3;
+            this.buttonDelete.Text = "添加文件名：";
+            this.toolTip.SetToolTip(this.buttonDelete, "条件列表|添加一个文件名到一个组类");
+            this.buttonDelete.UseVisualStyleBackColor = true;
+            this.buttonDelete.Click += new System.EventHandler(this.onClickDelete);
+            this.buttonClearChecks.Location = new System.Drawing.Point(0, 0);
+            this.buttonClearChecks.Name = "buttonClearChecks";
+            this.buttonClearChecks.Size = new System.Drawing.Size(106, 23);
+            this.buttonClearChecks.TabIndex = 1;
+            this.buttonClearChecks.Text = "剪贴的数据";
+            this.toolTip.SetToolTip(this.buttonClearChecks, "在当前节点中列表|未选择 *请选择彼哋点击节点中间");
+            this.buttonClearChecks.UseVisualStyleBackColor = true;
+            this.buttonClearChecks.Click += new System.EventHandler(this.onClickClearChecks);
+            this.extensionList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.splitName.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.extensionList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.nameList});
-            this.splitName.FullRowSelect = true;
-            this.splitName.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            this.splitName.HideSelection = false;
-            this.splitName.LabelWrap = false;
-            this.splitName.Location = new System.Drawing.Point(384, 68);
-            this.splitName.MultiSelect = false;
-            this.splitName.Name = "splitName";
-            this.splitName.Size = new System.Drawing.Size(128, 230);
-            this.splitName.Sorting = System.Windows.Forms.SortOrder.Ascending;
-            this.splitName.TabIndex = 9;
-            this.toolTip.SetToolTip(this.splitName, "输入固定内容|在后面要旁边的功能编辑区输入字符串");
-            this.splitName.UseCompatibleStateImageBehavior = false;
-            this.splitName.View = System.Windows.Forms.View.Details;
-            this.splitName.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onNameSelectionChanged);
-            this.splitName.SelectedIndexChanged += new System.EventHandler(this.onSelectedIndexChanged);
+            this.extensionList.FullRowSelect = true;
+            this.extensionList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
+            this.extensionList.HideSelection = false;
+            this.extensionList.LabelWrap = false;
+            this.extensionList.Location = new System.Drawing.Point(384, 68);
+            this.extensionList.MultiSelect = false;
+            this.extensionList.Name = "extensionList";
+            this.extensionList.Size = new System.Drawing.Size(128, 230);
+            this.extensionList.Sorting = System.Windows.Forms.SortOrder.Ascending;
+            this.extensionList.TabIndex = 9;
+            this.toolTip.SetToolTip(this.extensionList, "输入固定内容|在后面要旁边的功能编辑区输入字符串");
+            this.extensionList.UseCompatibleStateImageBehavior = false;
+            this.extensionList.View = System.Windows.Forms.View.Details;
+            this.extensionList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.onNameSelectionChanged);
+            this.extensionList.SelectedIndexChanged += new System.EventHandler(this.onSelectedIndexChanged);
             this.nameList.Text = "内容:";
             this.nameList.Width = 124;
             this.LinkCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -272,7 +272,7 @@ namespace CLASS_CONTROL
             this.menuPaste,
             this.menuEdit,
             this.menuSpacer,
-            this.menuSplit});
+            this.menuToggleCheck});
             this.menuList.Name = "menuCut";
             this.menuList.Size = new System.Drawing.Size(187, 164);
             this.menuAdd.Name = "menuAdd";
@@ -303,12 +303,12 @@ namespace CLASS_CONTROL
             this.menuEdit.Click += new System.EventHandler(this.onClickEdit);
             this.menuSpacer.Name = "menuSpacer";
             this.menuSpacer.Size = new System.Drawing.Size(183, 6);
-            this.menuSplit.Image = Resources2.lc();
-            this.menuSplit.ImageTransparentColor = System.Drawing.Color.Silver;
-            this.menuSplit.Name = "menuSplit";
-            this.menuSplit.Size = new System.Drawing.Size(186, 22);
-            this.menuSplit.Text = "添加到上面的列表";
-            this.menuSplit.Click += new System.EventHandler(this.onClickToggle);
+            this.menuToggleCheck.Image = Resources2.lc();
+            this.menuToggleCheck.ImageTransparentColor = System.Drawing.Color.Silver;
+            this.menuToggleCheck.Name = "menuToggleCheck";
+            this.menuToggleCheck.Size = new System.Drawing.Size(186, 22);
+            this.menuToggleCheck.Text = "添加到上面的列表";
+            this.menuToggleCheck.Click += new System.EventHandler(this.onClickToggle);
             this.splitVer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
@@ -318,25 +318,25 @@ namespace CLASS_CONTROL
             this.splitVer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitVer.Panel1.Controls.Add(this.buttonSub);
             this.splitVer.Panel1.Controls.Add(this.buttonPre);
-            this.splitVer.Panel1.Controls.Add(this.textSplit);
-            this.splitVer.Panel1.Controls.Add(this.splitName);
+            this.splitVer.Panel1.Controls.Add(this.extensionText);
+            this.splitVer.Panel1.Controls.Add(this.extensionList);
             this.splitVer.Panel1.Controls.Add(this.labelSplit);
-            this.splitVer.Panel1.Controls.Add(this.buttonEditS);
-            this.splitVer.Panel1.Controls.Add(this.buttonEditC);
-            this.splitVer.Panel1.Controls.Add(this.buttonCut);
+            this.splitVer.Panel1.Controls.Add(this.buttonDelete);
+            this.splitVer.Panel1.Controls.Add(this.buttonAdd);
+            this.splitVer.Panel1.Controls.Add(this.buttonClearChecks);
             this.splitVer.Panel1.Controls.Add(this.MainSplit);
             this.splitVer.Panel1.Controls.Add(this.labelRemark);
             this.splitVer.Panel1.Controls.Add(this.LinkCheckBox);
             this.splitVer.Panel1.Controls.Add(this.labelList);
-            this.splitVer.Panel2.Controls.Add(this.splitList);
+            this.splitVer.Panel2.Controls.Add(this.checkedList);
             this.splitVer.Size = new System.Drawing.Size(512, 522);
             this.splitVer.SplitterDistance = 417;
             this.splitVer.TabIndex = 0;
-            this.textSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textSplit.Location = new System.Drawing.Point(384, 24);
-            this.textSplit.Name = "textSplit";
-            this.textSplit.Size = new System.Drawing.Size(128, 19);
-            this.textSplit.TabIndex = 5;
+            this.extensionText.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.extensionText.Location = new System.Drawing.Point(384, 24);
+            this.extensionText.Name = "extensionText";
+            this.extensionText.Size = new System.Drawing.Size(128, 19);
+            this.extensionText.TabIndex = 5;
             this.labelSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.labelSplit.Location = new System.Drawing.Point(385, 43);
             this.labelSplit.Name = "labelSplit";
@@ -421,20 +421,20 @@ namespace CLASS_CONTROL
             this.treeName.Leave += new System.EventHandler(this.onLeave);
             this.treeName.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
             this.treeName.MouseMove += new System.Windows.Forms.MouseEventHandler(this.onMouseMove);
-            this.menuRule.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
-            this.menuRule.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuLink,
+            this.menuClearChecks.Font = new System.Drawing.Font("MS 明朝", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+            this.menuClearChecks.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuClearTree,
             this.menuClear});
-            this.menuRule.Name = "menuRule";
-            this.menuRule.Size = new System.Drawing.Size(208, 48);
-            this.menuLink.Name = StringTable.ana(1299147875);
-            this.menuLink.Size = new System.Drawing.Size(207, 22);
-            this.menuLink.Text = StringTable.ana(1299147845);
-            this.menuLink.Click += new System.EventHandler(this.onClickLink);
+            this.menuClearChecks.Name = "menuClearChecks";
+            this.menuClearChecks.Size = new System.Drawing.Size(208, 48);
+            this.menuClearTree.Name = StringTable.ana(1299147875);
+            this.menuClearTree.Size = new System.Drawing.Size(207, 22);
+            this.menuClearTree.Text = StringTable.ana(1299147845);
+            this.menuClearTree.Click += new System.EventHandler(this.onClickClearTree);
             this.menuClear.Name = StringTable.ana(1299147836);
             this.menuClear.Size = new System.Drawing.Size(207, 22);
             this.menuClear.Text = StringTable.ana(1299147804);
-            this.menuClear.Click += new System.EventHandler(this.onClickRule);
+            this.menuClear.Click += new System.EventHandler(this.onClickClearAll);
             this.menuRemove.Name = "menuRemove";
             this.menuRemove.Size = new System.Drawing.Size(220, 22);
             this.menuRemove.Text = "全部移除";
@@ -457,7 +457,7 @@ namespace CLASS_CONTROL
             this.splitCode.Panel1.ResumeLayout(false);
             this.splitCode.Panel2.ResumeLayout(false);
             this.splitCode.ResumeLayout(false);
-            this.menuRule.ResumeLayout(false);
+            this.menuClearChecks.ResumeLayout(false);
             this.ResumeLayout(false);
         }
         #endregion

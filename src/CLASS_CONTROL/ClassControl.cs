@@ -125,42 +125,42 @@ namespace CLASS_CONTROL
             CutNode = null;
             // Folder edits off disables the two lower trees outright.
             splitTree.Enabled = treeName.Enabled = AllowFolderEdits;
-            buttonCut.Visible = CanCheck;
+            buttonClearChecks.Visible = CanCheck;
 
             buttonPre.Visible = buttonSub.Visible = IsEditable;
             splitTree.AllowDrop = treeRule.AllowDrop = IsEditable;
             menuPaste.Visible = menuCut.Visible = menuDelete.Visible = menuAdd.Visible = IsEditable;
             LinkCheckBox.AutoCheck = LinkCheckBox.Enabled = IsEditable;
-            buttonEditS.Visible = buttonEditC.Visible = IsEditable;
+            buttonDelete.Visible = buttonAdd.Visible = IsEditable;
             treeName.LabelEdit = treeRule.LabelEdit = splitTree.LabelEdit = IsEditable;
-            splitList.Visible = AllowFolderEdits;
+            checkedList.Visible = AllowFolderEdits;
 
-            textSplit.BackColor = Color.White;
+            extensionText.BackColor = Color.White;
             LastStamp = 0;
             // New offset per refresh, so ids made after a reload differ in their low digits from
             // ids made before it.
             StampOffset = (ulong)DateTime.Now.Millisecond;
-            textSplit.ReadOnly = !IsEditable;
+            extensionText.ReadOnly = !IsEditable;
             // The label text differs between editable and read-only mode.
             labelList.Text = IsEditable ? StringTable.ana(1299141993) : StringTable.ana(1299143300);
 
-            if (IsSingleView) splitList.Items.Clear();
+            if (IsSingleView) checkedList.Items.Clear();
         }
 
         /// <summary>
         /// Showing the link check box takes 32 pixels from the bottom of the extension list. Hiding
         /// it gives the full height down to the bottom of MainSplit.
         /// </summary>
-        public void ResizeExtensionList(bool flag)
+        public void ResizeExtensionList(bool showLinkCheckBox)
         {
             // The assignment sets visibility and picks the branch in one step.
-            if (LinkCheckBox.Visible = flag)
+            if (LinkCheckBox.Visible = showLinkCheckBox)
             {
-                splitName.Size = new Size(splitName.Size.Width, MainSplit.Location.Y + MainSplit.Size.Height - splitName.Location.Y - 32);
+                extensionList.Size = new Size(extensionList.Size.Width, MainSplit.Location.Y + MainSplit.Size.Height - extensionList.Location.Y - 32);
             }
             else
             {
-                splitName.Size = new Size(splitName.Size.Width, MainSplit.Location.Y + MainSplit.Size.Height - splitName.Location.Y);
+                extensionList.Size = new Size(extensionList.Size.Width, MainSplit.Location.Y + MainSplit.Size.Height - extensionList.Location.Y);
             }
         }
 
@@ -170,25 +170,25 @@ namespace CLASS_CONTROL
         /// </summary>
         private void NullSelection()
         {
-            if (!IsUpdating && splitList.SelectedItems.Count == 1)
+            if (!IsUpdating && checkedList.SelectedItems.Count == 1)
             {
-                splitList.SelectedItems[0].Selected = false;
+                checkedList.SelectedItems[0].Selected = false;
             }
         }
 
         /// <summary>
-        /// Returns (milliseconds since Epoch × 10^6) + time. Example: 5 ms after Epoch with time 7
+        /// Returns (milliseconds since Epoch × 10^6) + offset. Example: 5 ms after Epoch with offset 7
         /// gives 5,000,000,007. If the clock has not moved past LastStamp, it steps by 1000
         /// instead, so ids from one instance always increase.
         /// </summary>
-        public ulong NextUniqueId(ulong time)
+        public ulong NextUniqueId(ulong offset)
         {
             // The cast truncates fractional milliseconds before the multiply.
             ulong value = (ulong)(DateTime.Now - Epoch).TotalMilliseconds * (ulong)Math.Pow(10, 6);
             // A same-millisecond call or a clock step back still gets a fresh id.
             if (LastStamp >= value) value = LastStamp + (ulong)1000;
             LastStamp = value;
-            return value + time;
+            return value + offset;
         }
 
         /// <summary>
@@ -230,15 +230,15 @@ namespace CLASS_CONTROL
             this.IsSingleView = isSingleView;
             this.AllowFolderEdits = allowFolderEdits;
 
-            splitList.ContextMenuStrip = isSingleView ? null : menuName;
-            textSplit.Text = string.Empty;
-            splitName.Items.Clear();
+            checkedList.ContextMenuStrip = isSingleView ? null : menuName;
+            extensionText.Text = string.Empty;
+            extensionList.Items.Clear();
             // The caller's list is kept by reference, not copied.
             this.CheckedCodes = codes;
 
             menuSpacer.Visible = this.CanCheck;
             splitTree.CheckBoxes = treeName.CheckBoxes = treeRule.CheckBoxes = canCheck;
-            menuSplit.Visible = canCheck;
+            menuToggleCheck.Visible = canCheck;
         }
 
         /// <summary>
@@ -328,10 +328,10 @@ namespace CLASS_CONTROL
             IsUpdating = true;
 
             // 【清除列表内容】
-            splitList.Items.Clear();
+            checkedList.Items.Clear();
 
             treeRule.BeginUpdate();
-            splitList.BeginUpdate();
+            checkedList.BeginUpdate();
 
             // 【添加新节点】
             TreeNode rootNode = AddTreeNodeWithCode(null, nodes[0].path, nodes[0].classData.type, nodes[0].classData.code,
@@ -354,7 +354,7 @@ namespace CLASS_CONTROL
             ListCheckedNodes(treeRule.Nodes[0], true);
 
             treeRule.EndUpdate();
-            splitList.EndUpdate();
+            checkedList.EndUpdate();
 
             IsUpdating = false;
         }
@@ -441,13 +441,13 @@ namespace CLASS_CONTROL
         }
 
         /// <summary>
-        /// Loads a node's extensions and link flag into the editor. splitName.Tag remembers the
+        /// Loads a node's extensions and link flag into the editor. extensionList.Tag remembers the
         /// node so SaveItemDetails writes back to it.
         /// </summary>
         public void ShowItemDetails(TreeNode tn)
         {
             IsUpdating = true;
-            splitName.Items.Clear();
+            extensionList.Items.Clear();
 
             if (((ClassData)tn.Tag).exts != string.Empty)
             {
@@ -457,29 +457,29 @@ namespace CLASS_CONTROL
                 {
                     ListViewItem item = new ListViewItem(ext);
                     // Name is set so ContainsKey can reject duplicates in onClickListAdd.
-                    splitName.Items.Add(item).Name = ext;
+                    extensionList.Items.Add(item).Name = ext;
                 }
             }
 
             LinkCheckBox.Checked = ((ClassData)tn.Tag).link;
-            splitName.Tag = tn;
+            extensionList.Tag = tn;
             buttonSub.Enabled = false;
-            textSplit.Text = IsEditable ? string.Empty : tn.Text;
+            extensionText.Text = IsEditable ? string.Empty : tn.Text;
             IsUpdating = false;
         }
 
         /// <summary>
-        /// Writes the editor contents back to the node in splitName.Tag. Does nothing if no node
+        /// Writes the editor contents back to the node in extensionList.Tag. Does nothing if no node
         /// has been shown yet. The list sorts ascending, so extensions are stored in sorted order,
         /// not entry order.
         /// </summary>
         public void SaveItemDetails()
         {
-            if (splitName.Tag != null)
+            if (extensionList.Tag != null)
             {
-                TreeNode tn = (TreeNode)splitName.Tag;
+                TreeNode tn = (TreeNode)extensionList.Tag;
                 string text = string.Empty;
-                foreach (ListViewItem item in splitName.Items)
+                foreach (ListViewItem item in extensionList.Items)
                 {
                     // Each extension gets its leading separator, giving the form ShowItemDetails
                     // expects.
@@ -492,18 +492,18 @@ namespace CLASS_CONTROL
         }
 
         /// <summary>
-        /// With isUpdate true, adds every checked node of the subtree to the list. With false,
+        /// With listChecked true, adds every checked node of the subtree to the list. With false,
         /// clears every check in the subtree instead. Children are visited either way, so a checked
         /// child under an unchecked parent is still listed.
         /// </summary>
-        public void ListCheckedNodes(TreeNode tn, bool isUpdate)
+        public void ListCheckedNodes(TreeNode tn, bool listChecked)
         {
-            if (tn.Checked & isUpdate)
+            if (tn.Checked & listChecked)
             {
                 ListViewItem item = new ListViewItem(tn.FullPath);
                 item.SubItems.Add(((ClassData)tn.Tag).exts);
                 item.Tag = tn;
-                splitList.Items.Add(item);
+                checkedList.Items.Add(item);
             }
             else
             {
@@ -511,7 +511,7 @@ namespace CLASS_CONTROL
             }
             foreach (TreeNode node in tn.Nodes)
             {
-                ListCheckedNodes(node, isUpdate);
+                ListCheckedNodes(node, listChecked);
             }
         }
 
@@ -519,21 +519,21 @@ namespace CLASS_CONTROL
         /// Each flag chooses, per tree, between listing its checked nodes (true) and clearing all
         /// checks in it (false).
         /// </summary>
-        public void RefreshListItems(bool istrue, bool itlit, bool icrip)
+        public void RefreshListItems(bool listFirstTree, bool listSecondTree, bool listThirdTree)
         {
             if (CanCheck)
             {
                 IsUpdating = true;
-                splitList.BeginUpdate();
+                checkedList.BeginUpdate();
 
-                splitList.Items.Clear();
+                checkedList.Items.Clear();
                 // Each tree must have a root, or Nodes[0] throws.
-                ListCheckedNodes(treeRule.Nodes[0], istrue);
-                ListCheckedNodes(splitTree.Nodes[0], itlit);
-                ListCheckedNodes(treeName.Nodes[0], icrip);
+                ListCheckedNodes(treeRule.Nodes[0], listFirstTree);
+                ListCheckedNodes(splitTree.Nodes[0], listSecondTree);
+                ListCheckedNodes(treeName.Nodes[0], listThirdTree);
 
-                splitList.EndUpdate();
-                buttonCut.Enabled = splitList.Items.Count != 0;
+                checkedList.EndUpdate();
+                buttonClearChecks.Enabled = checkedList.Items.Count != 0;
                 IsUpdating = false;
             }
         }
@@ -546,16 +546,16 @@ namespace CLASS_CONTROL
             if (IsSingleView)
             {
                 IsUpdating = true;
-                splitList.BeginUpdate();
-                splitList.Items.Clear();
+                checkedList.BeginUpdate();
+                checkedList.Items.Clear();
 
                 ListViewItem item = new ListViewItem(tn.FullPath);
                 item.SubItems.Add(((ClassData)tn.Tag).exts);
                 item.Tag = tn;
-                splitList.Items.Add(item);
+                checkedList.Items.Add(item);
 
-                splitList.EndUpdate();
-                buttonCut.Enabled = splitList.Items.Count != 0;
+                checkedList.EndUpdate();
+                buttonClearChecks.Enabled = checkedList.Items.Count != 0;
                 IsUpdating = false;
             }
         }
@@ -599,15 +599,15 @@ namespace CLASS_CONTROL
         public void UpdateButtonStates(TreeNode tn)
         {
             ShowItemDetails(tn);
-            bool hasSelection = splitName.SelectedItems.Count != 0;
+            bool hasSelection = extensionList.SelectedItems.Count != 0;
             // Non-root nodes are editable unless they are type 1 while folder edits are allowed.
             bool isTrue = tn.Parent != null & (((ClassData)tn.Tag).type != 1 | !AllowFolderEdits);
             LinkCheckBox.Enabled = buttonPre.Enabled = isTrue;
             buttonSub.Enabled = hasSelection & isTrue;
-            buttonEditS.Enabled = tn.Parent != null & (((ClassData)tn.Tag).type != 1 | !AllowFolderEdits);
+            buttonDelete.Enabled = tn.Parent != null & (((ClassData)tn.Tag).type != 1 | !AllowFolderEdits);
             // Adding is allowed on types other than 1 and 4, on type 4 outside tree 4, or on
             // anything when folder edits are off.
-            buttonEditC.Enabled = !(((ClassData)tn.Tag).type == 4) & !(((ClassData)tn.Tag).type == 1) |
+            buttonAdd.Enabled = !(((ClassData)tn.Tag).type == 4) & !(((ClassData)tn.Tag).type == 1) |
                 ((ClassData)tn.Tag).type == 4 & !((int)tn.TreeView.Tag == 4) | !AllowFolderEdits;
         }
 
@@ -702,12 +702,12 @@ namespace CLASS_CONTROL
         /// <summary>
         /// [取得一个不重复的正整数]
         /// </summary>
-        public ulong CreateUniqueCode(ulong time, Dictionary<ulong, List<ClassNode>> dict)
+        public ulong CreateUniqueCode(ulong offset, Dictionary<ulong, List<ClassNode>> dict)
         {
-            // Same form as NextUniqueId, (ms since 2013-01-01 × 10^6) + time, but made unique
+            // Same form as NextUniqueId, (ms since 2013-01-01 × 10^6) + offset, but made unique
             // against the dict's keys instead of the last stamp.
             ulong value = (ulong)(DateTime.Now - Epoch).TotalMilliseconds *
-                (ulong)Math.Pow(10, 6) + time;
+                (ulong)Math.Pow(10, 6) + offset;
             // Steps in 1000s, which leaves the low three digits (the offset) unchanged.
             for (; dict.ContainsKey(value); value += 1000) ;
             return value;
@@ -975,7 +975,7 @@ namespace CLASS_CONTROL
             {
                 // The double-click and menu paths run only with a selection; menuName enables its
                 // items only then.
-                ListViewItem item = splitList.SelectedItems[0];
+                ListViewItem item = checkedList.SelectedItems[0];
                 if (item != null)
                 {
                     TreeNode tn = (TreeNode)item.Tag;
@@ -992,7 +992,7 @@ namespace CLASS_CONTROL
         {
             if (!IsSingleView)
             {
-                ListViewItem item = splitList.SelectedItems[0];
+                ListViewItem item = checkedList.SelectedItems[0];
                 if (item != null)
                 {
                     ((TreeNode)item.Tag).Checked = false;
@@ -1001,12 +1001,12 @@ namespace CLASS_CONTROL
             }
         }
 
-        private void onClickPreview(object sender, EventArgs e)
+        private void onClickClearChecks(object sender, EventArgs e)
         {
-            menuRule.Show(buttonCut, new Point(0, buttonCut.Height));
+            menuClearChecks.Show(buttonClearChecks, new Point(0, buttonClearChecks.Height));
         }
 
-        private void onClickRule(object sender, EventArgs e)
+        private void onClickClearAll(object sender, EventArgs e)
         {
             if (SelectedTreeNode != null && ShellUtilities.WindowOwner.ShowMessage(this, StringTable.ana(1299142002), StringTable.ana(1299141925), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
@@ -1015,7 +1015,7 @@ namespace CLASS_CONTROL
             }
         }
 
-        private void onClickLink(object sender, EventArgs e)
+        private void onClickClearTree(object sender, EventArgs e)
         {
             if (SelectedTreeNode != null && ShellUtilities.WindowOwner.ShowMessage(this, SelectedTreeNode.TreeView.Nodes[0].Text + StringTable.ana(1299141942), StringTable.ana(1299142139), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
@@ -1114,13 +1114,13 @@ namespace CLASS_CONTROL
             // Refuses names containing characters that are invalid in file names. Separator
             // characters are stripped, so the user may type an extension with or without its
             // leading dot.
-            if (textSplit.Text.IndexOfAny(Path.GetInvalidFileNameChars()) < 0)
+            if (extensionText.Text.IndexOfAny(Path.GetInvalidFileNameChars()) < 0)
             {
-                textSplit.Text = textSplit.Text.Replace(StringTable.ana(1299172720), string.Empty);
-                if (textSplit.Text != string.Empty &&
-                    !splitName.Items.ContainsKey(textSplit.Text))
+                extensionText.Text = extensionText.Text.Replace(StringTable.ana(1299172720), string.Empty);
+                if (extensionText.Text != string.Empty &&
+                    !extensionList.Items.ContainsKey(extensionText.Text))
                 {
-                    splitName.Items.Add(textSplit.Text).Name = textSplit.Text;
+                    extensionList.Items.Add(extensionText.Text).Name = extensionText.Text;
                     SaveItemDetails();
                 }
             }
@@ -1135,9 +1135,9 @@ namespace CLASS_CONTROL
         /// </summary>
         private void onClickListDelete(object sender, EventArgs e)
         {
-            if (splitName.SelectedItems.Count != 0)
+            if (extensionList.SelectedItems.Count != 0)
             {
-                splitName.SelectedItems[0].Remove();
+                extensionList.SelectedItems[0].Remove();
                 SaveItemDetails();
             }
         }
@@ -1146,13 +1146,13 @@ namespace CLASS_CONTROL
         {
             if (IsEditable)
             {
-                textSplit.Text = e.Item.Text;
+                extensionText.Text = e.Item.Text;
             }
         }
 
         private void onSelectedIndexChanged(object sender, EventArgs e)
         {
-            buttonSub.Enabled = splitName.SelectedItems.Count != 0 & buttonPre.Enabled;
+            buttonSub.Enabled = extensionList.SelectedItems.Count != 0 & buttonPre.Enabled;
         }
 
         private void onAfterItemEdit(object sender, LabelEditEventArgs e)
@@ -1179,7 +1179,7 @@ namespace CLASS_CONTROL
             // Focusing the checked-items list disables the node editing controls, because they act
             // on the tree selection.
             menuDelete.Enabled = menuAdd.Enabled = LinkCheckBox.Enabled = buttonSub.Enabled =
-                buttonPre.Enabled = buttonEditS.Enabled = buttonEditC.Enabled = false;
+                buttonPre.Enabled = buttonDelete.Enabled = buttonAdd.Enabled = false;
         }
 
         private void onItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
@@ -1193,7 +1193,7 @@ namespace CLASS_CONTROL
 
         private void onOpening(object sender, CancelEventArgs e)
         {
-            OpenMenuItem.Enabled = menuRemove.Enabled = splitList.SelectedItems.Count != 0;
+            OpenMenuItem.Enabled = menuRemove.Enabled = checkedList.SelectedItems.Count != 0;
         }
 
         private void onBeforeItemEdit(object sender, LabelEditEventArgs e)
@@ -1289,9 +1289,9 @@ namespace CLASS_CONTROL
         private void onDragOver(object sender, DragEventArgs e)
         {
             TreeView view = (TreeView)sender;
-            TreeNode tn_dst = null;
+            TreeNode targetNode = null;
             Point point = view.PointToClient(new Point(e.X, e.Y));
-            tn_dst = view.GetNodeAt(point.X, point.Y);
+            targetNode = view.GetNodeAt(point.X, point.Y);
 
             // 位置调整方向
             int value = view.Height - point.Y;
@@ -1315,19 +1315,19 @@ namespace CLASS_CONTROL
             }
 
             // 是否返回初期值
-            if (DropTargetNode != null && DropTargetNode != tn_dst)
+            if (DropTargetNode != null && DropTargetNode != targetNode)
             {
                 DrawDropMarker(false, DropTargetNode, view.BackColor);
                 DropPosition = 0;
             }
 
-            if (tn_dst != null)
+            if (targetNode != null)
             {
                 // Tree 4 never accepts drops.
-                if ((int)tn_dst.TreeView.Tag != 4)
+                if ((int)targetNode.TreeView.Tag != 4)
                 {
                     // 节点类型/关系检测
-                    if (CheckNode(SelectedTreeNode, tn_dst))
+                    if (CheckNode(SelectedTreeNode, targetNode))
                     {
                         e.Effect = DragDropEffects.Move;
                     }
@@ -1338,9 +1338,9 @@ namespace CLASS_CONTROL
 
                     // Placement is worked out on the second DragOver over the same node, or at
                     // once when the drop is refused.
-                    if (DropTargetNode == tn_dst || e.Effect == DragDropEffects.None)
+                    if (DropTargetNode == targetNode || e.Effect == DragDropEffects.None)
                     {
-                        Rectangle rect = tn_dst.Bounds;
+                        Rectangle rect = targetNode.Bounds;
                         point = view.PointToClient(new Point(e.X, e.Y));
 
                         // A band from 15 to 5 pixels above the node's bottom means drop into it.
@@ -1356,14 +1356,14 @@ namespace CLASS_CONTROL
                             else DropPosition = 2;
                             // XOR with 0xffffff inverts RGB, so the line contrasts with the
                             // background.
-                            DrawDropMarker(true, tn_dst, Color.FromArgb(view.BackColor.ToArgb() ^ 0xffffff));
+                            DrawDropMarker(true, targetNode, Color.FromArgb(view.BackColor.ToArgb() ^ 0xffffff));
                         }
                         else
                         {
                             DropPosition = 0;
                         }
                     }
-                    if (DropTargetNode != tn_dst) DropTargetNode = tn_dst;
+                    if (DropTargetNode != targetNode) DropTargetNode = targetNode;
                 }
                 else
                 {
@@ -1386,57 +1386,57 @@ namespace CLASS_CONTROL
             if (DropTargetNode != null)
             {
                 DrawDropMarker(false, DropTargetNode, ((TreeView)sender).BackColor);
-                TreeNode node = DropTargetNode, dstNode2 = SelectedTreeNode;
+                TreeNode node = DropTargetNode, movedNode = SelectedTreeNode;
 
                 // 动作位置的设定
-                int index_a;
+                int insertIndex;
                 // The target's index is recorded before the source is removed, to detect a shift.
-                int index_n = node.Index;
+                int targetIndex = node.Index;
                 if (DropPosition != 0)
                 {
                     if (DropPosition == 1)
                     {
-                        index_a = node.Index + 1;
+                        insertIndex = node.Index + 1;
                     }
                     else
                     {
-                        index_a = node.Index;
+                        insertIndex = node.Index;
                     }
 
                     // Before or after a node means inserting into that node's parent. A root
                     // target keeps itself as the parent.
                     if (node.Parent != null) node = node.Parent;
                 }
-                else if ((index_a = node.GetNodeCount(false)) != 0)
+                else if ((insertIndex = node.GetNodeCount(false)) != 0)
                 {
                     if (DropAtStart)
                     {
-                        index_a = node.FirstNode.Index;
+                        insertIndex = node.FirstNode.Index;
                     }
                     else
                     {
-                        index_a = node.LastNode.Index + 1;
+                        insertIndex = node.LastNode.Index + 1;
                     }
                 }
 
                 // Rechecked against the real parent, because a move beside the target lands in the
                 // target's parent.
-                if (CheckNode(dstNode2, node))
+                if (CheckNode(movedNode, node))
                 {
                     // 改变节点
-                    dstNode2.Remove();
+                    movedNode.Remove();
                     // If removing the source moved the target up by one, an insert index beside the
                     // target moves up too. Example: source at 0, target at 2, drop after the target
                     // gives 3, which becomes 2 after removal. An index into the target is not moved.
-                    if (DropPosition != 0 && index_n != DropTargetNode.Index) index_a--;
-                    node.Nodes.Insert(index_a, dstNode2);
+                    if (DropPosition != 0 && targetIndex != DropTargetNode.Index) insertIndex--;
+                    node.Nodes.Insert(insertIndex, movedNode);
 
-                    dstNode2.Expand();
+                    movedNode.Expand();
                     // 移动后树视图滚动条移动到指定位置
-                    dstNode2.EnsureVisible();
-                    ((TreeView)sender).SelectedNode = dstNode2;
+                    movedNode.EnsureVisible();
+                    ((TreeView)sender).SelectedNode = movedNode;
                     ((TreeView)sender).Focus();
-                    UpdateButtonStates(dstNode2);
+                    UpdateButtonStates(movedNode);
                     RefreshListItems(true, true, true);
                     IsDirty = true;
                 }
@@ -1492,11 +1492,11 @@ namespace CLASS_CONTROL
         /// <summary>
         /// [检测节点]
         /// </summary>
-        private bool CheckParentNode(TreeNode nodes, TreeNode dst)
+        private bool CheckParentNode(TreeNode start, TreeNode ancestor)
         {
-            for (TreeNode node = nodes; node != null; node = node.Parent)
+            for (TreeNode node = start; node != null; node = node.Parent)
             {
-                if (node == dst) return true;
+                if (node == ancestor) return true;
             }
             return false;
         }

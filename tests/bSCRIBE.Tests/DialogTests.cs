@@ -25,14 +25,14 @@ namespace bSCRIBE.Tests
 			object classes = Field(dialog, "classControl");
 			TreeView tree = Control<TreeView>(classes, "treeRule");
 			tree.SelectedNode = tree.Nodes[0];
-			Press(classes, "buttonEditC", "onClickAdd");
+			Press(classes, "buttonAdd", "onClickAdd");
 			TreeNode node = tree.SelectedNode;
 			Call(classes, "onClickEdit", null, EventArgs.Empty);
 			tree.Controls.OfType<TextBox>().Single().Text = name;
 			node.EndEdit(false);
 			foreach (string ext in new[] { "abc", "def" })
 			{
-				Control<TextBox>(classes, "textSplit").Text = ext;
+				Control<TextBox>(classes, "extensionText").Text = ext;
 				Press(classes, "buttonPre", "onClickListAdd");
 			}
 			node.Checked = true;
@@ -58,7 +58,7 @@ namespace bSCRIBE.Tests
 				TreeNode node = TreeRoot(tree).Nodes.Cast<TreeNode>().Single();
 				Assert.Equal("kept", node.Text);
 				Call(tree, "ShowItemDetails", node);
-				Assert.Equal(new[] { "abc", "def" }, Control<ListView>(tree, "splitName").Items.Cast<ListViewItem>().Select(item => item.Text));
+				Assert.Equal(new[] { "abc", "def" }, Control<ListView>(tree, "extensionList").Items.Cast<ListViewItem>().Select(item => item.Text));
 				Assert.Equal(new[] { code }, (List<ulong>)Field(form, "RecentKeys"));
 				// the filter list is built from the checked categories' extensions
 				string separator = StringTable.ana(1299172720);
@@ -103,7 +103,7 @@ namespace bSCRIBE.Tests
 					EditCategories(dialog, "moved");
 					object classes = Field(dialog, "classControl");
 					TreeNode node = TreeRoot(classes).Nodes[0];
-					Func<bool> inList = () => Control<ListView>(classes, "splitList").Items.Cast<ListViewItem>().Any(item => item.Tag == node);
+					Func<bool> inList = () => Control<ListView>(classes, "checkedList").Items.Cast<ListViewItem>().Any(item => item.Tag == node);
 					bool before = inList();
 					SetField(classes, "SelectedTreeNode", node);
 					Call(classes, "onClickCut", null, EventArgs.Empty);
