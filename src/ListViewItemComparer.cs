@@ -20,9 +20,9 @@ internal sealed partial class ListViewItemComparer : IComparer
 
 	public int Compare(object x, object y)
 	{
-		int num = 0;
-		ListViewItem listViewItem = (ListViewItem)x;
-		ListViewItem listViewItem2 = (ListViewItem)y;
+		int result = 0;
+		ListViewItem itemX = (ListViewItem)x;
+		ListViewItem itemY = (ListViewItem)y;
 		// A per-column type table, if long enough, overrides sortType and overwrites the field, so
 		// the last column's type persists for later compares.
 		if (this.sortTypes != null && this.sortTypes.Length > this.columnIndex)
@@ -32,44 +32,44 @@ internal sealed partial class ListViewItemComparer : IComparer
 		switch (this.sortType)
 		{
 		case ListViewItemComparer.SortType.Alphabetic:
-			num = string.Compare(listViewItem.SubItems[this.columnIndex].Text, listViewItem2.SubItems[this.columnIndex].Text);
+			result = string.Compare(itemX.SubItems[this.columnIndex].Text, itemY.SubItems[this.columnIndex].Text);
 			break;
 		case ListViewItemComparer.SortType.Numeric:
 			// A fixed text prefix is removed before parsing. Any other non-numeric text makes
 			// long.Parse throw, and so does an empty cell.
-			if (long.Parse(listViewItem.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)) < long.Parse(listViewItem2.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)))
+			if (long.Parse(itemX.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)) < long.Parse(itemY.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)))
 			{
-				num = -1;
+				result = -1;
 			}
-			else if (long.Parse(listViewItem.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)) > long.Parse(listViewItem2.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)))
+			else if (long.Parse(itemX.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)) > long.Parse(itemY.SubItems[this.columnIndex].Text.Replace("1337UploaderPF.World ", string.Empty)))
 			{
-				num = 1;
+				result = 1;
 			}
 			else
 			{
-				num = 0;
+				result = 0;
 			}
 			break;
 		case ListViewItemComparer.SortType.Date:
 			// Parsing uses the current culture, so dates written in another format may throw or
 			// sort wrongly.
-			num = DateTime.Compare(DateTime.Parse(listViewItem.SubItems[this.columnIndex].Text), DateTime.Parse(listViewItem2.SubItems[this.columnIndex].Text));
+			result = DateTime.Compare(DateTime.Parse(itemX.SubItems[this.columnIndex].Text), DateTime.Parse(itemY.SubItems[this.columnIndex].Text));
 			break;
 		case ListViewItemComparer.SortType.Padded:
 			// Left-padding makes numeric-looking strings sort by length first, so "7" comes before
 			// "42". Text longer than 16 characters is not padded.
-			num = string.Compare(listViewItem.SubItems[this.columnIndex].Text.PadLeft(16, '0'), listViewItem2.SubItems[this.columnIndex].Text.PadLeft(16, '0'));
+			result = string.Compare(itemX.SubItems[this.columnIndex].Text.PadLeft(16, '0'), itemY.SubItems[this.columnIndex].Text.PadLeft(16, '0'));
 			break;
 		}
 		if (this.sortOrder == SortOrder.Descending)
 		{
-			num = -num;
+			result = -result;
 		}
 		else if (this.sortOrder == SortOrder.None)
 		{
-			num = 0;
+			result = 0;
 		}
-		return num;
+		return result;
 	}
 
 	public int columnIndex;

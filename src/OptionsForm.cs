@@ -8,7 +8,7 @@ public sealed partial class OptionsForm : Form
 	public OptionsForm()
 	{
 		this.InitializeComponent();
-		// The class list pane starts 260 pixels wide; this is set after InitializeComponent so the
+		// The main tree pane starts 260 pixels high; this is set after InitializeComponent so the
 		// designer layout does not override it.
 		this.classControl.MainSplit.SplitterDistance = 260;
 		this.classControl.ResizeExtensionList(false);
@@ -27,21 +27,21 @@ public sealed partial class OptionsForm : Form
 	/// These public fields are the dialog's inputs and results. The caller sets them before showing
 	/// the dialog and reads them back after it closes.
 	/// </summary>
-	public bool showClasses;
+	public bool isEditable;
 
-	public bool showFields;
+	public bool canCheck;
 
-	public bool showMethods;
+	public bool isSingleView;
 
 	public bool showEvents;
 
-	public List<ClassControl.ClassNode> allClasses;
+	public List<ClassControl.ClassNode> firstTreeNodes;
 
-	public List<ClassControl.ClassNode> selectedClasses;
+	public List<ClassControl.ClassNode> secondTreeNodes;
 
-	public List<ClassControl.ClassNode> hiddenClasses;
+	public List<ClassControl.ClassNode> thirdTreeNodes;
 
-	public List<ulong> classAddresses;
+	public List<ulong> checkedCodes;
 
 	public int maxDepth;
 
@@ -72,13 +72,13 @@ public sealed partial class OptionsForm : Form
 	public void ShowTrees(string title, bool isEditable, bool canCheck, bool isSingleView, List<ClassControl.ClassNode> nodes1, List<ClassControl.ClassNode> nodes3, List<ClassControl.ClassNode> nodes4, List<ulong> codes, List<ulong> remList)
 	{
 		this.Text = title;
-		this.showClasses = isEditable;
-		this.showFields = canCheck;
-		this.showMethods = isSingleView;
-		this.allClasses = nodes1;
-		this.selectedClasses = nodes3;
-		this.hiddenClasses = nodes4;
-		this.classAddresses = codes;
+		this.isEditable = isEditable;
+		this.canCheck = canCheck;
+		this.isSingleView = isSingleView;
+		this.firstTreeNodes = nodes1;
+		this.secondTreeNodes = nodes3;
+		this.thirdTreeNodes = nodes4;
+		this.checkedCodes = codes;
 		this.classControl.SetViewOptions(new List<ulong>(codes), isEditable, canCheck, isSingleView, false);
 		this.classControl.PopulateTree(1, nodes1, codes, remList, ClassControl.ColorBlack);
 		this.classControl.PopulateTree(3, nodes3, codes, remList, ClassControl.ColorBlack);
@@ -88,7 +88,7 @@ public sealed partial class OptionsForm : Form
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		if (this.DialogResult != DialogResult.OK || this.allClasses == null)
+		if (this.DialogResult != DialogResult.OK || this.firstTreeNodes == null)
 		{
 			return;
 		}
@@ -99,13 +99,13 @@ public sealed partial class OptionsForm : Form
 		this.classControl.CollectNodes(null, 1, 0, nodes1, codes);
 		this.classControl.CollectNodes(null, 3, 0, nodes3, codes);
 		this.classControl.CollectNodes(null, 4, 0, nodes4, codes);
-		this.allClasses.Clear();
-		this.allClasses.AddRange(nodes1);
-		this.selectedClasses.Clear();
-		this.selectedClasses.AddRange(nodes3);
-		this.hiddenClasses.Clear();
-		this.hiddenClasses.AddRange(nodes4);
-		this.classAddresses.Clear();
-		this.classAddresses.AddRange(this.classControl.DistinctCodes(codes));
+		this.firstTreeNodes.Clear();
+		this.firstTreeNodes.AddRange(nodes1);
+		this.secondTreeNodes.Clear();
+		this.secondTreeNodes.AddRange(nodes3);
+		this.thirdTreeNodes.Clear();
+		this.thirdTreeNodes.AddRange(nodes4);
+		this.checkedCodes.Clear();
+		this.checkedCodes.AddRange(this.classControl.DistinctCodes(codes));
 	}
 }

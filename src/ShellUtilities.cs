@@ -911,7 +911,7 @@ public sealed partial class ShellUtilities
 		return null;
 	}
 
-	public bool HasAnyFile(ZipFile archive)
+	public bool HasEncryptedEntry(ZipFile archive)
 	{
 		foreach (ZipEntry entry in archive)
 		{
@@ -1173,7 +1173,7 @@ public sealed partial class ShellUtilities
 		return true;
 	}
 
-	public static bool SendToRecycleBin(bool recycle, string path)
+	public static bool DeleteFile(bool recycle, string path)
 	{
 		return DeleteFileWithOptions(path, UIOption.OnlyErrorDialogs, recycle ? RecycleOption.SendToRecycleBin : RecycleOption.DeletePermanently, UICancelOption.DoNothing);
 	}

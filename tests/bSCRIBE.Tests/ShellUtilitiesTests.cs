@@ -11,7 +11,7 @@ namespace bSCRIBE.Tests
 		{
 			// the kernel's own files refuse deletion, whoever asks
 			Assert.True(File.Exists("/proc/version"));
-			Assert.False(ShellUtilities.SendToRecycleBin(false, "/proc/version"));
+			Assert.False(ShellUtilities.DeleteFile(false, "/proc/version"));
 		}
 
 		[Fact]
