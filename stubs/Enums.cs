@@ -1,4 +1,4 @@
-// Small types the callers use and the first commit does not hold. TokenInfoClass and ElevationType
+// Small types the callers use that have no home in the program's files. TokenInfoClass and ElevationType
 // carry the Windows token API values (TOKEN_INFORMATION_CLASS, TOKEN_ELEVATION_TYPE).
 
 public enum ColumnSortKind

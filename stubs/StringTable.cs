@@ -1,5 +1,5 @@
 // Stand-in for the program's hidden string table. The real table decodes the program's own
-// strings; by the owner's rule none is decoded here. Every value is a placeholder made from its id
+// strings; none is decoded here. Every value is a placeholder made from its id
 // (or index) alone, in one shape for all: the number as 13 digits, then "|*". That shape keeps
 // every caller working: the build fields read digits at 0-5 and 9-12, and a dialog filter needs a
 // "text|pattern" pair.

@@ -9,7 +9,7 @@ using static bSCRIBE.Tests.FormHarness;
 
 namespace bSCRIBE.Tests
 {
-	/// <summary>The run (issue 5): two folders and a file listed, a run through the run button.</summary>
+	/// <summary>The run: two folders and a file listed, a run through the run button.</summary>
 	public class ScanTests
 	{
 		static readonly DateTime Written = new DateTime(2015, 6, 1, 12, 0, 0);

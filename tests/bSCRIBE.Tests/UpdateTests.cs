@@ -11,7 +11,7 @@ using static bSCRIBE.Tests.FormHarness;
 namespace bSCRIBE.Tests
 {
 	/// <summary>
-	/// The manual update check (issue 6) against the stand-in server on the port the test App.config
+	/// The manual update check against the stand-in server on the port the test App.config
 	/// points UpdateAddress at.
 	/// </summary>
 	public class UpdateTests

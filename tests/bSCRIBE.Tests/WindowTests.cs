@@ -9,7 +9,7 @@ using static bSCRIBE.Tests.FormHarness;
 
 namespace bSCRIBE.Tests
 {
-	/// <summary>The main window's controls and wiring (issue 3) and its jobs (issue 4).</summary>
+	/// <summary>The main window's controls and wiring and its jobs.</summary>
 	public class WindowTests
 	{
 		static DragEventArgs Drop(params string[] paths)
